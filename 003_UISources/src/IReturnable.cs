@@ -1,0 +1,10 @@
+namespace UI.Sources
+{
+    public interface IReturnable
+    {
+        /// <summary>
+        /// Returns to the previous screen.
+        /// </summary>
+        void GoBack();
+    }
+}

@@ -1,0 +1,29 @@
+namespace BRITEVEX.Core {
+	public class DefaultLogFilter : ILogFilter {
+
+
+		public DefaultLogFilter() {
+			EnabledLayers = new SMDictionary<string, LogType>();
+
+			EnabledLogTypes = LogType.All;
+		}
+
+
+
+		public bool IsTrapLog(object msg, string layer, LogType logType) {
+			LogType enabledLayerLogTypes;
+
+			if(EnabledLayers.TryGetValue(layer, out enabledLayerLogTypes)) {
+				var enabled = enabledLayerLogTypes.HasFlag(logType);
+				return !enabled;
+			}
+			else {
+				var enabled = EnabledLogTypes.HasFlag(logType);
+				return !enabled;
+			}
+		}
+		public SMDictionary<string, LogType> EnabledLayers { get; set; }
+
+		public LogType EnabledLogTypes { get; set; }
+	}
+}
