@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace BRITEVEX.Core {
 	public class DefaultLogFilter : ILogFilter {
 

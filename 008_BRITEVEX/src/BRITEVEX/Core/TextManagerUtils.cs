@@ -2,6 +2,7 @@ namespace BRITEVEX.Core
 {
     using System.Xml;
     using System.IO;
+    using System.Collections.Generic;
 
     public static class TextManagerUtils
     {

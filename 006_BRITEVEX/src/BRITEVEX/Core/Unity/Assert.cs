@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 
-namespace BRITEVEX.Core.Unity
+namespace BRITEVEX.Core
 {
 	using Object = UnityEngine.Object;
 
