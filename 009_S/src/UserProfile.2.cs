@@ -145,9 +145,9 @@ namespace S
 		/// The enum default must match the DefaultValue attribute. Otherwise a Regular value, which
 		/// is omitted on the wire, would read back differently.
 		/// </summary>
-		private CampaignEventType _EventType = CampaignEventType.CampaignEventTypeRegular;
+		private CampaignEventType _EventType = CampaignEventType.Regular;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"EventType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue(CampaignEventType.CampaignEventTypeRegular)]
+		[global::System.ComponentModel.DefaultValue(CampaignEventType.Regular)]
 		public CampaignEventType EventType
 		{
 			get { return _EventType; }

@@ -68,9 +68,9 @@ namespace S
     /// <summary>
     /// A draw is never written, and a message without field 1 reads back as a draw.
     /// </summary>
-    private EloRatingGameResult _Result = EloRatingGameResult.GameResultDraw;
+    private EloRatingGameResult _Result = EloRatingGameResult.Draw;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(EloRatingGameResult.GameResultDraw)]
+    [global::System.ComponentModel.DefaultValue(EloRatingGameResult.Draw)]
     public EloRatingGameResult Result
     {
       get { return _Result; }
