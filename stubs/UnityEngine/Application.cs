@@ -29,17 +29,15 @@ namespace UnityEngine
 
         static string s_dataPath;
 
-        // Host-facing: the folder under which persistentDataPath and streamingAssetsPath live.
+        // Host-facing: the folder under which persistentDataPath and streamingAssetsPath live (by default a
+        // folder of this process under the temp folder).
         public static string dataPath
         {
-            get
-            {
-                if (s_dataPath == null)
-                    s_dataPath = Path.Combine(Path.GetTempPath(), "unity-standin-" + Environment.ProcessId);
-                return s_dataPath;
-            }
+            get { return s_dataPath ?? DefaultDataPath; }
             set { s_dataPath = value; }
         }
+
+        private static string DefaultDataPath { get { return Path.Combine(Path.GetTempPath(), "unity-standin-" + Environment.ProcessId); } }
 
         public static string persistentDataPath { get { return Ensure(Path.Combine(dataPath, "persistent")); } }
 
@@ -49,19 +47,19 @@ namespace UnityEngine
 
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
 
-        public static bool isPlaying { get { return true; } }
-
         // Host-facing: how many times Quit was called (nothing stops).
-        public static int quitCount { get; set; }
+        public static int quitCount { get; private set; }
 
         public static void Quit() { quitCount++; }
 
         // Host-facing: write logs to the console as well.
         public static bool logToConsole { get; set; } = true;
 
-        // Host-facing: drops the log listeners and the recorded Quit.
-        public static void ResetForHost()
+        // Host.Reset: drops the log listeners, the recorded Quit and the default data folder.
+        internal static void ResetForHost()
         {
+            if (Directory.Exists(DefaultDataPath)) Directory.Delete(DefaultDataPath, true);
+            s_dataPath = null;
             logMessageReceived = null;
             logMessageReceivedThreaded = null;
             quitCount = 0;

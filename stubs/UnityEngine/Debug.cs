@@ -17,6 +17,8 @@ namespace UnityEngine
         public static void LogErrorFormat(string format, params object[] args) { Send(string.Format(format, args), LogType.Error); }
         public static void LogAssert(object message) { Send(message, LogType.Assert); }
         public static void LogAssert(object message, Object context) { Send(message, LogType.Assert); }
+        public static void LogAssertion(object message) { Send(message, LogType.Assert); }
+        public static void LogAssertion(object message, Object context) { Send(message, LogType.Assert); }
 
         public static void LogException(Exception exception) { LogException(exception, null); }
 

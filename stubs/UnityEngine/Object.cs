@@ -1,15 +1,17 @@
 // Stand-in for the Unity engine's Object: a plain host replacement, no rendering.
 using System;
-using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
     public class Object
     {
         internal bool m_destroyed;
+        private string m_name;
 
-        public string name { get; set; }
+        public string name { get { return GetName(); } set { SetName(value); } }
+
+        internal virtual string GetName() { return m_name; }
+        internal virtual void SetName(string value) { m_name = value; }
 
         // Unity's "destroyed object == null" semantics.
         public static implicit operator bool(Object obj) { return !ReferenceEquals(obj, null) && !obj.m_destroyed; }
@@ -29,6 +31,10 @@ namespace UnityEngine
 
         public override string ToString() { return (name ?? "") + " (" + GetType().FullName + ")"; }
 
+        /// <summary>
+        /// A GameObject or Component is copied with its whole hierarchy (see GameObject); any other
+        /// object is copied field by field.
+        /// </summary>
         public static Object Instantiate(Object original)
         {
             if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -44,6 +50,9 @@ namespace UnityEngine
             return copy;
         }
 
+        /// <summary>
+        /// Destroys at once (Unity waits for the end of the frame); OnDestroy is sent to components that woke.
+        /// </summary>
         public static void Destroy(Object obj)
         {
             if (!obj) return;

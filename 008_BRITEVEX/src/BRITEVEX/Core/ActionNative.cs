@@ -36,7 +36,7 @@ namespace BRITEVEX.Core
 
 		public override int GetHashCode()
 		{
-			return m_delegates.GetHashCode();
+			return m_delegates == null ? 0 : m_delegates.GetHashCode();
 		}
 
 		public override bool Equals(object other)
@@ -208,7 +208,7 @@ namespace BRITEVEX.Core
 		#region Override basic
 		public override int GetHashCode()
 		{
-			return m_delegates.GetHashCode();
+			return m_delegates == null ? 0 : m_delegates.GetHashCode();
 		}
 
 		public override bool Equals(object other)
@@ -370,7 +370,7 @@ namespace BRITEVEX.Core
 		#region Override basic
 		public override int GetHashCode()
 		{
-			return m_delegates.GetHashCode();
+			return m_delegates == null ? 0 : m_delegates.GetHashCode();
 		}
 
 		public override bool Equals(object other)
@@ -527,7 +527,7 @@ namespace BRITEVEX.Core
 		#region Override basic
 		public override int GetHashCode()
 		{
-			return m_delegates.GetHashCode();
+			return m_delegates == null ? 0 : m_delegates.GetHashCode();
 		}
 
 		public override bool Equals(object other)

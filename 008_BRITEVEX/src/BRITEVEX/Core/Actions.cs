@@ -11,7 +11,7 @@ namespace BRITEVEX.Core
         /// </summary>
         public static implicit operator Action<T1, T2, T3, T4>(ActionNative<T1, T2, T3, T4> value) { return value == (ActionNative<T1, T2, T3, T4>)null ? null : value.m_delegates; }
         public static implicit operator Delegate(ActionNative<T1, T2, T3, T4> value) { return value == (ActionNative<T1, T2, T3, T4>)null ? null : value.m_delegates; }
-        public override int GetHashCode() { return m_delegates.GetHashCode(); }
+        public override int GetHashCode() { return m_delegates == null ? 0 : m_delegates.GetHashCode(); }
 
         /// <summary>
         /// Null counts as equal when no handlers are attached, so an empty wrapper compares equal

@@ -58,6 +58,8 @@ namespace BRITEVEX.Core
 
                 foreach (var pair in otherValuesCache)
                 {
+                    // A null (a missing key's null default) has no type to read by; it is read again on use.
+                    if (pair.Value == null) { continue; }
                     var valueType = pair.Value.GetType();
 
                     MethodInfo getter;

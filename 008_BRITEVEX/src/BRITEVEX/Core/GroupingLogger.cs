@@ -33,7 +33,7 @@ namespace BRITEVEX.Core
                 {
                     var smMessageInfo = m_messagesInfo[i];
                     if (messageInfo == null
-                            && smMessageInfo.LogType == logType && smMessageInfo.Layer == layer && smMessageInfo.Message.Equals(message))
+                            && smMessageInfo.LogType == logType && smMessageInfo.Layer == layer && Equals(smMessageInfo.Message, message))
                     {
                         messageInfo = smMessageInfo;
                     }

@@ -38,8 +38,22 @@ namespace BRITEVEX.Core
         public Mode WriteMode
         { get; private set; }
 
+        /// <summary>
+        /// A split needs ?DATE? in the path, else it would reopen the same file.
+        /// </summary>
         public int MaxFileSize
-        { get; set; }
+        {
+            get { return m_maxFileSize; }
+            set
+            {
+                if (value > 0 && !m_path.Contains("?DATE?"))
+                {
+                    throw new InvalidOperationException("For using MaxFileSize you must use macros ?DATE? in filename");
+                }
+                m_maxFileSize = value;
+            }
+        }
+        int m_maxFileSize;
 
         public int FlushInterval
         { get; set; }
@@ -71,8 +85,7 @@ namespace BRITEVEX.Core
 
         /// <summary>
         /// ?DATE? becomes the UTC time with dots instead of colons, which Windows file names do not
-        /// allow. Without it, a split would reopen the same file. Because MaxFileSize is still 0 in
-        /// the constructor, the check here takes effect on a split.
+        /// allow.
         /// </summary>
         private void OpenWriter()
         {
@@ -83,13 +96,6 @@ namespace BRITEVEX.Core
                 if (m_path.Contains("?DATE?"))
                 {
                     path = path.Replace("?DATE?", UtcNow);
-                }
-                else
-                {
-                    if (MaxFileSize > 0)
-                    {
-                        throw new InvalidOperationException("For using MaxFileSize you must use macros ?DATE? in filename");
-                    }
                 }
 
                 // Appends and shares read access, so the log can be read while it is written. The
@@ -219,17 +225,17 @@ namespace BRITEVEX.Core
         {
             using (DdMonitor.Lock(m_writerLock))
             {
-                // UTC time with five fractional digits, then "[layer]" if one is given, then the
-                // type. No separator comes before the message.
+                // UTC time with five fractional digits, then "[layer] " if one is given, then the
+                // type and ": " before the message.
                 m_writer.Write(DateTime.Now.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss.fffff"));
                 m_writer.Write(" ");
                 if (!string.IsNullOrEmpty(layer))
                 {
                     m_writer.Write("[");
                     m_writer.Write(layer);
-                    m_writer.Write("]");
+                    m_writer.Write("] ");
                 }
-                m_writer.Write(logType.ToString());
+                m_writer.Write(logType + ": ");
                 m_writer.WriteLine(message);
                 if (stackTrace != null)
                 {

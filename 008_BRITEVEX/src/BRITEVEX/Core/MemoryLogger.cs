@@ -84,8 +84,7 @@ namespace BRITEVEX.Core {
             m_log.Append( DateTime.Now.ToUniversalTime().ToString( "yyyy-MM-dd HH:mm:ss.fffff" ) ).Append( " " );
             if ( !String.IsNullOrEmpty( layer ) )
                 m_log.Append( "[" ).Append( layer ).Append( "] " );
-            // A null message throws here, after the time and layer were already appended.
-            m_log.AppendLine( type.ToString() ).AppendLine( message.ToString() ).AppendLine( "" );
+            m_log.AppendLine( type.ToString() ).AppendLine( message != null ? message.ToString() : "null" ).AppendLine( "" );
         } //Log
 
         /// <summary>

@@ -152,7 +152,7 @@ namespace BRITEVEX.Core
 
                     if (EventResponseTimeout != null)
                     {
-                        EventResponseTimeout(m_controlledThread, message);
+                        EventResponseTimeout.Invoke(m_controlledThread, message);
                     }
                     else
                     {

@@ -131,6 +131,31 @@ namespace BRITEVEX.Core.Serialization
 				si.m_deserializer = (BinaryReader br, object obj) => { return br.ReadInt32(); };
 				si.m_serializer = (BinaryWriter bw, object obj) => { bw.Write((int)obj); };
 			}
+			else if (type == typeof(long))
+			{
+				si.m_deserializer = (BinaryReader br, object obj) => { return br.ReadInt64(); };
+				si.m_serializer = (BinaryWriter bw, object obj) => { bw.Write((long)obj); };
+			}
+			else if (type == typeof(ulong))
+			{
+				si.m_deserializer = (BinaryReader br, object obj) => { return br.ReadUInt64(); };
+				si.m_serializer = (BinaryWriter bw, object obj) => { bw.Write((ulong)obj); };
+			}
+			else if (type == typeof(uint))
+			{
+				si.m_deserializer = (BinaryReader br, object obj) => { return br.ReadUInt32(); };
+				si.m_serializer = (BinaryWriter bw, object obj) => { bw.Write((uint)obj); };
+			}
+			else if (type == typeof(short))
+			{
+				si.m_deserializer = (BinaryReader br, object obj) => { return br.ReadInt16(); };
+				si.m_serializer = (BinaryWriter bw, object obj) => { bw.Write((short)obj); };
+			}
+			else if (type == typeof(ushort))
+			{
+				si.m_deserializer = (BinaryReader br, object obj) => { return br.ReadUInt16(); };
+				si.m_serializer = (BinaryWriter bw, object obj) => { bw.Write((ushort)obj); };
+			}
 			else if (type == typeof(float))
 			{
 				si.m_deserializer = (BinaryReader br, object obj) => { return br.ReadSingle(); };
@@ -174,8 +199,8 @@ namespace BRITEVEX.Core.Serialization
 			}
 			else if (type.IsEnum)
 			{
-				si.m_deserializer = (BinaryReader br, object obj) => { return br.ReadInt32(); };
-				si.m_serializer = (BinaryWriter bw, object obj) => { bw.Write((int)obj); };
+				si.m_deserializer = (BinaryReader br, object obj) => { return Enum.ToObject(obj.GetType(), br.ReadInt32()); };
+				si.m_serializer = (BinaryWriter bw, object obj) => { bw.Write(Convert.ToInt32(obj)); };
 			}
 			else
 			{
@@ -310,7 +335,7 @@ namespace BRITEVEX.Core.Serialization
 				{
 					foreach (var pair in m_fields)
 					{
-						var fieldValue = pair.Key.GetValue(obj);
+						var fieldValue = pair.Key.GetValue(obj) ?? SerializationHelpers.CreateInstance(pair.Key.DataType);
 
 						var newValue = pair.Value.Deserialize(br, fieldValue);
 						if (newValue != fieldValue && !fieldValue.Equals(newValue))

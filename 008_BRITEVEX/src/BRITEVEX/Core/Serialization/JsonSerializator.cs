@@ -129,12 +129,11 @@ namespace BRITEVEX.Core.Serialization
                             }
                             object value = data[f.Key.Name];
                             // The current value is passed down so nested objects and collections
-                            // are filled in place rather than recreated.
-                            var currentValue = f.Key.GetValue(obj);
+                            // are filled in place rather than recreated; a null one is created first.
+                            var currentValue = f.Key.GetValue(obj) ?? SerializationHelpers.CreateInstance(f.Key.DataType);
                             object objDeserialized = f.Value.Deserialize(value, currentValue);
                             // Writes back only when the result differs, which saves reflection
-                            // setters for unchanged values; a null current value with a non-null
-                            // result makes Equals throw.
+                            // setters for unchanged values.
                             if (objDeserialized != currentValue && !currentValue.Equals(objDeserialized))
                             {
                                 try
@@ -409,9 +408,8 @@ namespace BRITEVEX.Core.Serialization
             }
             else if (type == typeof(Vector2i))
             {
-                // Passed through unchanged in both directions, so this relies on the JSON layer
-                // handling Vector2i itself.
-                serializationInfo.m_deserializer = (data, obj) => data;
+                // Passed through to the JSON layer, which writes it as {X, Y}; read back from that.
+                serializationInfo.m_deserializer = (data, obj) => new Vector2i(Convert.ToInt32(((IDictionary)data)["X"]), Convert.ToInt32(((IDictionary)data)["Y"]));
                 serializationInfo.m_serializer = (obj) => obj;
             }
             else if (type == typeof(Vector2f))

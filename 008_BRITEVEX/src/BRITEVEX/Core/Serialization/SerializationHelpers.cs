@@ -1,3 +1,4 @@
+using System;
 using BRITEVEX.Core.Serialization;
 
 namespace BRITEVEX.Core.Serialization

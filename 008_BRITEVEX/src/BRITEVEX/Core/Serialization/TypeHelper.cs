@@ -1,0 +1,9 @@
+using System;
+
+namespace BRITEVEX.Core.Serialization
+{
+	public static class TypeHelper
+	{
+		public static readonly Type[] EmptyTypes = new Type[0];
+	}
+}
