@@ -3,7 +3,7 @@ using DraviBex.SharedLogic.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Fencing.Serialization;
+using S;
 
 namespace DraviBex.SharedLogic
 {

@@ -6,17 +6,17 @@ public static class LogTypeExtensions
 	{
 		switch (_this)
 		{
-			// Asserts become RawError, which LoggerOutputUnity shows as a warning. Errors and
+			// Asserts stay Assert, which LoggerOutputUnity shows as a warning. Errors and
 			// exceptions share one level.
 			case LogType.Assert:
-				return BRITEVEX.Core.LogType.RawError;
+				return BRITEVEX.Core.LogType.Assert;
 			case LogType.Error:
 			case LogType.Exception:
 				return BRITEVEX.Core.LogType.Error;
 			case LogType.Warning:
 				return BRITEVEX.Core.LogType.Warning;
 			case LogType.Log:
-				return BRITEVEX.Core.LogType.Log;
+				return BRITEVEX.Core.LogType.Info;
 			// Any value not listed above throws.
 			default:
 				throw new System.NotImplementedException("Type " + _this + " is not implemented!");

@@ -1,5 +1,5 @@
 using System;
-using S = DraviBex.SharedLogic.SharedHelpers;
+using S;
 
 namespace DraviBex.SharedLogic.Defs
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DraviBex.SharedLogic.Utils;
-using S = DraviBex.SharedLogic.SharedHelpers;
+using S;
 
 namespace DraviBex.SharedLogic.Defs
 {

@@ -1,5 +1,4 @@
 using System;
-using DraviBex.SharedLogic.Entities;
 using S;
 
 namespace DraviBex.SharedLogic.Entity

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DraviBex.SharedLogic.Entity;
-using DraviBex.SharedLogic.Entities;
 using DraviBex.SharedLogic.Modules;
 using DraviBex.SharedLogic.Utils;
 using S;

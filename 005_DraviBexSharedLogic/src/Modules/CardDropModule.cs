@@ -194,7 +194,7 @@ public class CardDropModule
         // Only the first four item card types count as equipment; the cast assumes they are the
         // first enum values.
         const int types = 4;
-        var type = _sharedLogicCore.Context.Random.RandomIntWithMax(0, types);
+        var type = _sharedLogicCore.Context.Random.RandomInt(types);
         return (S.ItemCardType)type;
     }
     
@@ -232,9 +232,7 @@ public class CardDropModule
         // The count granted depends on the rolled rarity, not on the chosen item.
         var number = GetCardCountFromTagByRarity(cardTagDef, rarity);
         
-        // The upper bound passed here is the last index rather than the count, unlike the
-        // generators below that pass the count.
-        var rand = _sharedLogicCore.Context.Random.RandomInt(_availableCardDrops.IndexOfLast());
+        var rand = _sharedLogicCore.Context.Random.RandomInt(_availableCardDrops.IndexOfLast() + 1);
         var def = _availableCardDrops[rand];
         return new Card(_sharedLogicCore, def.Id, number);
     }

@@ -146,7 +146,7 @@ namespace DraviBex.SharedLogic.Modules
             return Amount(time) == MaxEnergy;
         }
 
-        public bool HasSpentEnergy { get; internal set; }
+        public bool HasSpentEnergy { get { return _sharedLogicCore.State.WasSpentTockens; } internal set { _sharedLogicCore.State.WasSpentTockens = value; } }
 
         public bool IsNoAnyEnergy(DateTime time)
         {
@@ -192,8 +192,8 @@ namespace DraviBex.SharedLogic.Modules
         public TimeSpan TimeToFullTank(DateTime time)
         {
             // One empty slot is covered by the time to the next token; each remaining slot needs a
-            // full period.
-            var emptyEnergyops = LordaraMathf.Max(EmptyEnergyAmount-1, 0);
+            // full period. Tokens already restored by time are not empty.
+            var emptyEnergyops = LordaraMathf.Max(MaxEnergy - Amount(time) - 1, 0);
             var secondsOfPartiallyFilled = emptyEnergyops*OnePointRefillDuration.TotalMilliseconds;
 
             return SpanToNextRefill(time) + TimeSpan.FromMilliseconds(secondsOfPartiallyFilled);

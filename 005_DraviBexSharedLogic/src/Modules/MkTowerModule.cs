@@ -140,11 +140,11 @@ namespace DraviBex.SharedLogic.Modules
 				switch (TowerLevel)
 				{
 					case 0:
-						return CampaignTier.TowerFirstLevel;
+						return CampaignTier.IrkutskTower;
 					case 1:
-						return CampaignTier.TowerSecondLevel;
+						return CampaignTier.NizhniNovgorodTower;
 					case 2:
-						return CampaignTier.TowerThirdLevel;
+						return CampaignTier.MoscowTower;
 					default:
 						throw new Exception("Invalid tower level "+TowerLevel);
 				}
@@ -232,7 +232,7 @@ namespace DraviBex.SharedLogic.Modules
 			AddedPoint(result.TotalPoints);
 			CheckForStepsPassed();
 			// A draw ends the run just like a loss.
-			if (roundResult == EloRatingGameResult.LOSS || roundResult == EloRatingGameResult.DRAW)
+			if (roundResult == EloRatingGameResult.Loose || roundResult == EloRatingGameResult.Draw)
 			{
 				TowerReset();
 				return;

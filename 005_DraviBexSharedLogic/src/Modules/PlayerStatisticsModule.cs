@@ -17,6 +17,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		public System.Action OnWinWithNewStyle = () => { };
 		public System.Action<int, int> OnWinWithStyleGroup = (current, total) => { };
+		public System.Action<int> ExperienceAdded = (experience) => { };
 
 		public int TotalMoney { get { return PlayerStatistics.TotalMoney; } }
 
@@ -144,13 +145,15 @@ namespace DraviBex.SharedLogic.Modules
 				case CampaignSection.Arcade:
 				case CampaignSection.HighRating:
 				case CampaignSection.Campaign:
+				case CampaignSection.Tier:
+				case CampaignSection.Special:
 					_sharedLogicCore.State.WinStatistics.TotalPVEBattles++;
 					if(win)
 					{
 						_sharedLogicCore.State.WinStatistics.WinsInPVE++;
 					}	
 					break;
-				case CampaignSection.Pvp:
+				case CampaignSection.PvpPlay:
 					_sharedLogicCore.State.WinStatistics.TotalPVPBattles++;
 					if(win)
 					{

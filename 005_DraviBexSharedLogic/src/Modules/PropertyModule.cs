@@ -61,9 +61,7 @@ namespace DraviBex.SharedLogic.Modules
 			}
 			else
 			{
-				// This message is the same as the real-currency one, so the text alone cannot tell
-				// the tower failure apart.
-				throw new System.Exception("Don't have enough real for buy " + propertyId);
+				throw new System.Exception("Don't have enough tower money for buy " + propertyId);
 			}
 
 			SetPropertyAsOwned(propertyId);

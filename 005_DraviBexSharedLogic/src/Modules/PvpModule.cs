@@ -202,7 +202,7 @@ namespace DraviBex.SharedLogic.Modules
 				var tournamentStepDef = CurrentTournamentStep;
 				if(tournamentStepDef != null)
 				{
-					if(_sharedLogicCore.State.CurrentTournamentPRating == tournamentStepDef.MaxRating)
+					if(_sharedLogicCore.State.CurrentTournamentPRating == GetMaxTournamentRating(CurrentTournamentId))
 					{
 						// At exactly the top step's max, the rating is reported one higher so the
 						// last step shows as finished.

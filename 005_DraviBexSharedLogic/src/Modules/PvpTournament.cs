@@ -328,7 +328,8 @@ namespace DraviBex.SharedLogic.Modules
 				Rating = PlayerRating
 			});
 
-			TournamentData.FightsRemain = FightsPerTournament;
+			// One more than the fights: the first draw of opponents below takes one off.
+			TournamentData.FightsRemain = FightsPerTournament + 1;
 
 			// Rounds down to the whole UTC day, so the 48-hour window counts from midnight.
 			var currentDay = DateTime.UtcNow.Ticks / TimeSpan.TicksPerDay;

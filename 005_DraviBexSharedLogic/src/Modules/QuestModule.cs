@@ -249,7 +249,7 @@ namespace DraviBex.SharedLogic.Modules
 		{
 			// First throws if the level id is not in the level defs.
 			var def = _sharedLogicCore.Defs.LevelDefs.First(x => x.Id == levelId);
-			return def.CampaignSection == CampaignSection.Pvp;
+			return def.CampaignSection == CampaignSection.PvpPlay;
 		}
 
 		internal void ProcessResults(S.CommandPvpProcessResults cmd, DateTime time)
@@ -307,7 +307,7 @@ namespace DraviBex.SharedLogic.Modules
 						break;
 
 					case QuestType.BlockAndWin:
-						if (_sharedLogicCore.State.QuestLogicData.LastUsedAction == BattleActionType.None)
+						if (_sharedLogicCore.State.QuestLogicData.LastUsedAction == BattleActionType.Null)
 							break;
 						var def = _sharedLogicCore.Defs.ActionDefs.First(x => x.Type == _sharedLogicCore.State.QuestLogicData.LastUsedAction);
 						if (q.BattleActionFamily == def.Family && cmd.Result == EloRatingGameResult.Win)
@@ -358,7 +358,7 @@ namespace DraviBex.SharedLogic.Modules
 						if (cmd.Result == EloRatingGameResult.Win)
 						{
 							var levelDef = _sharedLogicCore.Defs.LevelDefs.First(x => x.Id == cmd.CurrentLevel);
-							if (levelDef.CampaignSection == CampaignSection.Pvp)
+							if (levelDef.CampaignSection == CampaignSection.PvpPlay)
 							{
 								atLeastOneQuestProgressed = IncrementCompletedCounter(questStates[i], q, time);
 							}
@@ -393,7 +393,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		void AddCompletedCounter(Func<QuestDef, bool> questChecker, int counter, DateTime time)
 		{
-			foreach (var questState in _sharedLogicCore.State.QuestState)
+			foreach (var questState in _sharedLogicCore.State.QuestState.ToList())
 			{
 				var def = _sharedLogicCore.Defs.QuestsById[questState.Id];
 				if (questChecker(def))
@@ -426,7 +426,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		void IncrementCompletedCounter(Func<QuestDef, bool> questChecker, DateTime time)
 		{
-			foreach (var questState in _sharedLogicCore.State.QuestState)
+			foreach (var questState in _sharedLogicCore.State.QuestState.ToList())
 			{
 				var def = _sharedLogicCore.Defs.QuestsById[questState.Id];
 				if (questChecker(def))
@@ -438,7 +438,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		private void IncrementCompletedCounter(Func<QuestDef, QuestState, bool> questChecker, DateTime time)
 		{
-			foreach (var questState in _sharedLogicCore.State.QuestState)
+			foreach (var questState in _sharedLogicCore.State.QuestState.ToList())
 			{
 				var def = _sharedLogicCore.Defs.QuestsById[questState.Id];
 				if (questChecker(def, questState))
@@ -545,11 +545,10 @@ namespace DraviBex.SharedLogic.Modules
 				if (questState2 != null)
 				{
 					// The follow-up quest takes the surplus over Amount; with Completed 7 and
-					// Amount 5 it starts at 2. It is checked against this quest's def, not its
-					// own.
+					// Amount 5 it starts at 2, and it is checked against its own def.
 					questState2.Completed = questState.Completed - questDef.Amount;
 					OnQuestCompletedIncrement(questState2.Id, questState2.Completed);
-					CheckCompletion(dateTime, questState2, questDef);
+					CheckCompletion(dateTime, questState2, _sharedLogicCore.Defs.QuestsById[questState2.Id]);
 				}
 
 				// The claimed quest is removed only when its revenue chains to another quest.
@@ -566,7 +565,7 @@ namespace DraviBex.SharedLogic.Modules
 		internal void ReplaceQuestOnNewRandom(string questId, DateTime time)
 		{
 			var list = _sharedLogicCore.Defs.Quests
-				.Where(x => _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id && x.QuestClass == QuestClass.PutOrchestrator))
+				.Where(x => x.QuestClass == QuestClass.PutOrchestrator && _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id))
 				.ToArray();
 
 			var def = _sharedLogicCore.State.QuestState.FirstOrDefault(x => x.Id == questId);
@@ -620,7 +619,7 @@ namespace DraviBex.SharedLogic.Modules
 			for (var i = 0; i < ContractCount; i++)
 			{
 				// Rebuilt each pass so a contract added in this loop is not drawn twice.
-				var list = _sharedLogicCore.Defs.Quests.FindAll(x => _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id && x.QuestClass == QuestClass.PutOrchestrator));
+				var list = _sharedLogicCore.Defs.Quests.FindAll(x => x.QuestClass == QuestClass.PutOrchestrator && _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id));
 
 				var rnd = _sharedLogicCore.Context.Random.RandomInt(list.Count);
 

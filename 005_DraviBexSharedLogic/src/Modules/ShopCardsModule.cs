@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Fencing;
 using DraviBex.SharedLogic.Defs;
-using DraviBex.SharedLogic.Entities;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Modules;
 using S;
@@ -209,14 +208,14 @@ namespace DraviBex.SharedLogic.Modules {
             }
             var commonToAdd = common.Count - legendariesToAdd - raresToAdd;
 
+            // Shuffled before assignment so legendaries and rares don't always take the lowest slot
+            // indexes.
+            _sharedLogicCore.Context.Random.Shuffle(common);
             var index = 0;
             index = GenerateByRarityAndCount(index, common, legendariesToAdd, CardRarity.Legendary, existsIds);
             index = GenerateByRarityAndCount(index, common, raresToAdd, CardRarity.Rare, existsIds);
             index = GenerateByRarityAndCount(index, common, commonToAdd, CardRarity.Common, existsIds);
             
-            // Shuffled after assignment so legendaries and rares don't always take the lowest slot
-            // indexes.
-            _sharedLogicCore.Context.Random.Shuffle(common);
             foreach (var cardSlotItem in common) {
                 SetCardSlot(cardSlotItem); 
             }

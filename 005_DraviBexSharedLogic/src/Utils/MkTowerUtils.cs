@@ -36,7 +36,7 @@ namespace DraviBex.SharedLogic.Utils
             
             // A victory moves to TotalWins + 2 clamped to 1..12, so 0 wins gives 2 and 11 wins
             // gives 12; any other result restarts at 1.
-            result.NextLevel = roundResult == EloRatingGameResult.Victory ? 
+            result.NextLevel = roundResult == EloRatingGameResult.Win ? 
                 LordaraMathf.Clamp(sharedLogicCore.Context.MkTowerModule.CurrentTowerState.TotalWins+2,1,12) : 1;
             
             result.LevelMultiplier = stepModificatorByMoney;
@@ -76,7 +76,7 @@ namespace DraviBex.SharedLogic.Utils
         private static int CalculateVictories(EloRatingGameResult gameResult, SharedLogicCore sharedLogicCore)
         {
             var points = 0;
-            if (gameResult == EloRatingGameResult.Victory)
+            if (gameResult == EloRatingGameResult.Win)
             {
                 points += sharedLogicCore.ConstantSettings.VictoryPoints;
             }
@@ -87,7 +87,7 @@ namespace DraviBex.SharedLogic.Utils
         {
             // Champion points are paid only on a victory that comes right before a new tower
             // level; other tiers fall through to 0.
-            if (sharedLogicCore.Context.MkTowerModule.IsBeforeNewTowerLevel && gameResult == EloRatingGameResult.Victory)
+            if (sharedLogicCore.Context.MkTowerModule.IsBeforeNewTowerLevel && gameResult == EloRatingGameResult.Win)
             {
                 switch (sharedLogicCore.Context.MkTowerModule.TowerTier)
                 {

@@ -6,8 +6,8 @@ using S;
 namespace DraviBex.SharedLogic.Utils
 {
     /// <summary>
-    /// Applies revenue definitions to the player's money, rating, property, lockers, quests and
-    /// achievements.
+    /// Applies revenue definitions to the player's money, rating, experience, property, lockers,
+    /// quests and achievements.
     /// </summary>
     public static class RevenueUtils
     {
@@ -35,6 +35,7 @@ namespace DraviBex.SharedLogic.Utils
             }
 
             _sharedLogicCore.Context.PvpModule.AddTournamentRating(revenue.PRating,dateTime);
+            _sharedLogicCore.Context.ExperienceModule.AddExperience(revenue.Exp, dateTime);
 
             if (!string.IsNullOrEmpty(revenue.PropertyId))
             {

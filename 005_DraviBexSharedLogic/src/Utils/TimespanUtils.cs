@@ -1,5 +1,5 @@
 using System;
-using DraviBex.SharedLogic.Entities;
+using DraviBex.SharedLogic.Entity;
 
 namespace DraviBex.SharedLogic.Utils
 {

@@ -73,9 +73,9 @@ namespace BRITEVEX.Analytics.Client
 					"AppDomain.CurrentDomain.UnhandledException ---> " + e.ExceptionObject + Environment.NewLine +
 					"   --- End of UnhandledException stack trace ---";
 
-				Debug.LogException(new Exception("AppDomain.CurrentDomain.UnhandledException", (Exception) e.ExceptionObject));
 				var exception = (Exception) e.ExceptionObject;
 				OnLog(crashLog, exception.StackTrace, LogType.Exception);
+				Debug.LogException(new Exception("AppDomain.CurrentDomain.UnhandledException", (Exception) e.ExceptionObject));
 			}
 		}
 
@@ -177,8 +177,8 @@ namespace BRITEVEX.Analytics.Client
 
 		private SafeMutex CreateUpdateLockMutex()
 		{
-			// Mutex can't contains beckslashs.
-			var mutexLockName = (CrashFolder + CrashPrefix + CrashExtention).Replace('\\', '/');
+			// Mutex can't contains beckslashs, nor slashes on Unix.
+			var mutexLockName = (CrashFolder + CrashPrefix + CrashExtention).Replace('\\', '_').Replace('/', '_');
 			var mutex = new SafeMutex(mutexLockName);
 			return mutex;
 		}

@@ -19,9 +19,9 @@ namespace BRITEVEX.Core.Unity
 			}
 			switch(logType)
 			{
-				// Plain log messages are not written to the Unity console. RawError is shown only
+				// Plain log messages are not written to the Unity console. Assert is shown only
 				// as a warning.
-				case LogType.Log:
+				case LogType.Info:
 					break;
 				case LogType.Warning:
 					Debug.LogWarning(msg);
@@ -29,7 +29,7 @@ namespace BRITEVEX.Core.Unity
 				case LogType.Error:
 					Debug.LogError(msg);
 					break;
-				case LogType.RawError:
+				case LogType.Assert:
 					Debug.LogWarning(msg);
 					break;
 				default:

@@ -1,6 +1,7 @@
 namespace BRITEVEX.Core.Unity {
     using UnityEngine;
     using System.IO;
+    using System.Collections.Generic;
 
     /// <summary>
     /// Singleton that holds one language's text table at a time and swaps it when CurrentLanguage

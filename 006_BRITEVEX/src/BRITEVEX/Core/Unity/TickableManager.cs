@@ -1,4 +1,6 @@
 namespace BRITEVEX.Core.Unity {
+    using System.Collections.Generic;
+
     /// <summary>
     /// Drives registered objects from Unity's Update, LateUpdate and FixedUpdate, calling them in
     /// registration order.

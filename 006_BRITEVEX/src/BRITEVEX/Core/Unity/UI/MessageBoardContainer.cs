@@ -110,8 +110,13 @@ namespace BRITEVEX.Core.Unity.UI
 					return false;
 				}
 
-				// Any message queued earlier is overwritten, so only the latest accepted message
-				// waits.
+				// A message queued earlier is replaced only by one that outranks it, so at most one
+				// message waits.
+				if(m_nextMBPanel != null && mbSettings.Priority <= m_nextMBSettings.Priority)
+				{
+					return false;
+				}
+
 				m_nextMBPanel = mbPanel;
 				m_nextMBSettings = mbSettings;
 				m_nextMBCallback = new ActionNative<MessageBoardButtonType>(callback);

@@ -304,10 +304,9 @@ namespace BRITEVEX.Core.Unity.UI
 		{
 			if(!m_isNextPanelLoading)
 			{
-				// Stack<T>.Peek throws on an empty stack. The top is pushed a second time, so Back
-				// afterwards shows the same screen again.
+				// Stack<T>.Peek throws on an empty stack. The stack is left as it is, so Back
+				// afterwards goes to the previous screen.
 				var panelGetter = m_panelGettersStack.Peek();
-				m_panelGettersStack.Push(panelGetter);
 				ShowPanel(panelGetter, panelGetter);
 			}
 		}

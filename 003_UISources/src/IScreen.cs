@@ -1,0 +1,9 @@
+namespace DraviBex.UI
+{
+    /// <summary>
+    /// A UI screen.
+    /// </summary>
+    public interface IScreen
+    {
+    }
+}

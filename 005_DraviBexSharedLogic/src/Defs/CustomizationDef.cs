@@ -1,0 +1,9 @@
+using System;
+
+namespace DraviBex.SharedLogic.Defs
+{
+    [Serializable]
+    public class CustomizationDef
+    {
+    }
+}
