@@ -16,24 +16,22 @@ namespace Fencing
     /// </summary>
     public class GameStart : MonoBehaviour
     {
-        public string DataFolder = Path.Combine(AppContext.BaseDirectory, "data");
-        public int UserId = 1;
+        private static readonly string DataFolder = Path.Combine(AppContext.BaseDirectory, "data");
+        private const int UserId = 1;
 
         private readonly TaskQueue _startupTasks = new TaskQueue();
-
-        public SharedLogicCore SharedLogicCore { get; private set; }
 
         private void Awake()
         {
             var definitions = JsonConvert.DeserializeObject<Definitions>(
                 File.ReadAllText(Path.Combine(DataFolder, "definitions.json")));
             var state = DefaultState.CreateDefaultState(definitions, UserId);
-            SharedLogicCore = new SharedLogicCore(state, definitions);
+            var sharedLogicCore = new SharedLogicCore(state, definitions);
             var preset = JsonConvert.DeserializeObject<BattleActionsSequencePreset>(
                 File.ReadAllText(Path.Combine(DataFolder, "battle_actions_sequence_preset.json")));
 
             ContainerHolder.Container
-                .RegisterInstance(SharedLogicCore)
+                .RegisterInstance(sharedLogicCore)
                 .RegisterInstance(definitions)
                 .RegisterInstance(preset)
                 .RegisterInstance(new AchievementsHolder());

@@ -8,7 +8,6 @@ namespace UiData
 
     public interface IModelReference
     {
-        object Model { get; }
     }
 
     public class Property<T>

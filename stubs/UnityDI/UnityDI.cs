@@ -21,7 +21,7 @@ namespace UnityDI
 
     public static class ContainerHolder
     {
-        public static Container Container { get; set; } = new Container();
+        public static Container Container { get; } = new Container();
     }
 
     public class Container
@@ -34,12 +34,12 @@ namespace UnityDI
             return this;
         }
 
-        public T Resolve<T>(string name = null)
+        public T Resolve<T>()
         {
-            return (T)Resolve(typeof(T), name);
+            return (T)Resolve(typeof(T), null);
         }
 
-        public object Resolve(Type type, string name = null)
+        private object Resolve(Type type, string name)
         {
             object instance;
             if (!_instances.TryGetValue((type, name), out instance))

@@ -5,22 +5,9 @@ namespace UnityEngine
 {
     public static class Debug
     {
-        public static void Log(object message) { Send(message, LogType.Log); }
-        public static void Log(object message, Object context) { Send(message, LogType.Log); }
-        public static void LogFormat(string format, params object[] args) { Send(string.Format(format, args), LogType.Log); }
-        public static void LogFormat(Object context, string format, params object[] args) { Send(string.Format(format, args), LogType.Log); }
-        public static void LogWarning(object message) { Send(message, LogType.Warning); }
         public static void LogWarning(object message, Object context) { Send(message, LogType.Warning); }
-        public static void LogWarningFormat(string format, params object[] args) { Send(string.Format(format, args), LogType.Warning); }
-        public static void LogError(object message) { Send(message, LogType.Error); }
         public static void LogError(object message, Object context) { Send(message, LogType.Error); }
-        public static void LogErrorFormat(string format, params object[] args) { Send(string.Format(format, args), LogType.Error); }
-        public static void LogAssert(object message) { Send(message, LogType.Assert); }
-        public static void LogAssert(object message, Object context) { Send(message, LogType.Assert); }
-        public static void LogAssertion(object message) { Send(message, LogType.Assert); }
         public static void LogAssertion(object message, Object context) { Send(message, LogType.Assert); }
-
-        public static void LogException(Exception exception) { LogException(exception, null); }
 
         public static void LogException(Exception exception, Object context)
         {

@@ -13,14 +13,7 @@ namespace UnityEngine
         private bool m_activeSelf = true;
         internal bool m_isAsset;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name) : this(name, true) { }
-
-        public GameObject(string name, params Type[] components) : this(name, true)
-        {
-            foreach (var type in components) AddComponent(type);
-        }
 
         private GameObject(string name, bool withTransform)
         {
@@ -30,8 +23,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return m_transform; } }
-        public GameObject gameObject { get { return this; } }
-        public bool activeSelf { get { return m_activeSelf; } }
         public bool activeInHierarchy { get { return m_activeSelf && (m_transform.parent == null || m_transform.parent.gameObject.activeInHierarchy); } }
 
         // A registered prefab asset and its children get no engine messages.
@@ -49,8 +40,7 @@ namespace UnityEngine
         {
             // Like the engine, the components a type requires are added first.
             foreach (RequireComponent require in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var required in new[] { require.m_Type0, require.m_Type1, require.m_Type2 })
-                    if (required != null && GetComponent(required) == null) AddComponent(required);
+                if (GetComponent(require.m_Type0) == null) AddComponent(require.m_Type0);
             var component = (Component)Activator.CreateInstance(type, true);
             Attach(component);
             if (activeInHierarchy) Host.Wake(this);
@@ -81,10 +71,6 @@ namespace UnityEngine
         public T GetComponent<T>() { return m_components.OfType<T>().FirstOrDefault(); }
 
         public Component GetComponent(Type type) { return m_components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
-
-        public T[] GetComponents<T>() { return m_components.OfType<T>().ToArray(); }
-
-        public T GetComponentInChildren<T>(bool includeInactive = false) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
@@ -170,9 +156,6 @@ namespace UnityEngine
         internal override void SetName(string value) { m_gameObject.name = value; }
 
         public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
-        public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive = false) { return m_gameObject.GetComponentInChildren<T>(includeInactive); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
 
         internal override Object InstantiateCopy()
         {
@@ -190,13 +173,7 @@ namespace UnityEngine
         }
     }
 
-    public class Behaviour : Component
-    {
-        [SerializeField] private bool m_Enabled = true;
-
-        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-        public bool isActiveAndEnabled { get { return m_Enabled && gameObject.activeInHierarchy; } }
-    }
+    public class Behaviour : Component { }
 
     public sealed class Coroutine
     {
@@ -225,21 +202,16 @@ namespace UnityEngine
             return coroutine;
         }
 
-        public void StopCoroutine(Coroutine coroutine) { m_coroutines.Remove(coroutine); }
-
         public void StopAllCoroutines() { m_coroutines.Clear(); }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform m_parent;
         internal readonly List<Transform> m_children = new List<Transform>();
 
         public Transform parent { get { return m_parent; } set { SetParent(value); } }
         public Transform root { get { return m_parent == null ? this : m_parent.root; } }
-        public int childCount { get { return m_children.Count; } }
-
-        public Transform GetChild(int index) { return m_children[index]; }
 
         public void SetParent(Transform parent)
         {
@@ -248,8 +220,6 @@ namespace UnityEngine
             if (parent != null) parent.m_children.Add(this);
             if (gameObject.activeInHierarchy) Host.Wake(gameObject);
         }
-
-        public IEnumerator GetEnumerator() { return m_children.ToList().GetEnumerator(); }
     }
 
     public class RectTransform : Transform

@@ -18,9 +18,8 @@ namespace UnityEngine
         /// <summary>
         /// One frame: Start (first frame of a behaviour), FixedUpdate, Update, coroutine steps, LateUpdate.
         /// </summary>
-        public static void Step(float deltaTime = 1f / 60f)
+        public static void Step()
         {
-            Time.Advance(deltaTime);
             var behaviours = s_behaviours.ToArray();
             foreach (var behaviour in behaviours)
             {
@@ -44,7 +43,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Destroys every object (sending OnDestroy), forgets the registered assets, PlayerPrefs, the data
-        /// folder and the settings of Time, Application, Screen, Social and CrashReporting.
+        /// folder and the settings of Application, Screen, Social and CrashReporting.
         /// </summary>
         public static void Reset()
         {
@@ -55,7 +54,6 @@ namespace UnityEngine
             Resources.Clear();
             PlayerPrefs.Clear();
             Application.ResetForHost();
-            Time.Reset();
             Screen.Reset();
             Social.Reset();
             CrashLog.CrashReporting.Reset();
@@ -90,7 +88,7 @@ namespace UnityEngine
 
         private static bool Runs(MonoBehaviour behaviour)
         {
-            return !behaviour.m_destroyed && behaviour.m_awoken && behaviour.enabled && behaviour.gameObject.activeInHierarchy && !behaviour.gameObject.isAsset;
+            return !behaviour.m_destroyed && behaviour.m_awoken && behaviour.gameObject.activeInHierarchy && !behaviour.gameObject.isAsset;
         }
 
         // Like the engine, an exception thrown by a message or a coroutine is logged, not passed on.
@@ -138,24 +136,7 @@ namespace UnityEngine
     {
         private static readonly Stopwatch s_clock = Stopwatch.StartNew();
 
-        public static float deltaTime { get; private set; }
-        public static float time { get; private set; }
-        public static int frameCount { get; private set; }
         public static float realtimeSinceStartup { get { return (float)s_clock.Elapsed.TotalSeconds; } }
-
-        internal static void Advance(float delta)
-        {
-            deltaTime = delta;
-            time += delta;
-            frameCount++;
-        }
-
-        internal static void Reset()
-        {
-            deltaTime = 0;
-            time = 0;
-            frameCount = 0;
-        }
     }
 
     // The engine's copy of serialized fields, used by Instantiate.

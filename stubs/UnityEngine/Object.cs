@@ -29,8 +29,6 @@ namespace UnityEngine
 
         public override int GetHashCode() { return base.GetHashCode(); }
 
-        public override string ToString() { return (name ?? "") + " (" + GetType().FullName + ")"; }
-
         /// <summary>
         /// A GameObject or Component is copied with its whole hierarchy (see GameObject); any other
         /// object is copied field by field.
@@ -58,8 +56,6 @@ namespace UnityEngine
             if (!obj) return;
             obj.DestroyNow();
         }
-
-        public static void DestroyImmediate(Object obj) { Destroy(obj); }
 
         internal virtual void DestroyNow() { m_destroyed = true; }
     }

@@ -4,19 +4,11 @@ namespace UnityEngine
 {
     public struct Resolution
     {
-        public int width;
-        public int height;
-        public int refreshRate;
     }
 
     public enum ScreenOrientation
     {
-        Unknown = 0,
-        Portrait = 1,
-        PortraitUpsideDown = 2,
-        LandscapeLeft = 3,
-        LandscapeRight = 4,
-        AutoRotation = 5
+        LandscapeLeft = 3
     }
 
     public static class Screen
@@ -32,7 +24,7 @@ namespace UnityEngine
         public static bool autorotateToPortrait { get; set; }
         public static bool autorotateToPortraitUpsideDown { get; set; }
 
-        public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
+        public static Resolution currentResolution { get { return new Resolution(); } }
         public static Resolution[] resolutions { get { return new[] { currentResolution }; } }
 
         static Screen() { Reset(); }

@@ -15,8 +15,6 @@ namespace UnityEngine.SocialPlatforms
 
     public interface IAchievement
     {
-        string id { get; set; }
-        double percentCompleted { get; set; }
     }
 }
 
@@ -50,8 +48,6 @@ namespace UnityEngine
 
         private class Achievement : IAchievement
         {
-            public string id { get; set; }
-            public double percentCompleted { get; set; }
         }
 
         private class LocalUser : ILocalUser

@@ -19,7 +19,7 @@ namespace UnityEngine.UI
         [SerializeField] private int m_ConstraintCount = 2;
         [SerializeField] private Vector2 m_CellSize = new Vector2(100, 100);
 
-        public int constraintCount { get { return m_ConstraintCount; } set { m_ConstraintCount = value; } }
+        public int constraintCount { get { return m_ConstraintCount; } }
         public Vector2 cellSize { get { return m_CellSize; } set { m_CellSize = value; } }
     }
 }

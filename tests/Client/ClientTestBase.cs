@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using Fencing;
-using UnityDI;
 using UnityEngine;
 
 namespace Tests.Client
 {
     /// <summary>
-    /// Each test starts from an empty engine stand-in and container, boots the game the way the
-    /// example host does (GameStart's Awake) and leaves an empty engine behind.
+    /// Each test starts from an empty engine stand-in, boots the game the way the example host
+    /// does (GameStart's Awake, which registers anew all that the container holds) and leaves an
+    /// empty engine behind.
     /// </summary>
     public abstract class ClientTestBase : IDisposable
     {
@@ -17,23 +17,21 @@ namespace Tests.Client
         protected ClientTestBase()
         {
             Host.Reset();
-            ContainerHolder.Container = new Container();
         }
 
-        protected GameStart Boot(bool signInAnswer = false)
+        protected void Boot(bool signInAnswer = false)
         {
             Social.signInAnswer = signInAnswer;
             Application.logMessageReceivedThreaded += (condition, stackTrace, type) =>
             {
                 if (type == LogType.Warning) Warnings.Add(condition);
             };
-            return new GameObject("GameStart").AddComponent<GameStart>();
+            new GameObject("GameStart").AddComponent<GameStart>();
         }
 
         public void Dispose()
         {
             Host.Reset();
-            ContainerHolder.Container = new Container();
         }
     }
 }

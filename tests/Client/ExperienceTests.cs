@@ -1,6 +1,8 @@
 using System;
+using DraviBex.SharedLogic;
 using Fencing;
 using S;
+using UnityDI;
 using UnityEngine;
 using Xunit;
 
@@ -8,18 +10,17 @@ namespace Tests.Client
 {
     public class ExperienceTests : ClientTestBase
     {
-        private readonly GameStart _start;
         private readonly Experience _experience;
 
         public ExperienceTests()
         {
-            _start = Boot();
+            Boot();
             _experience = new GameObject("Experience").AddComponent<Experience>();
         }
 
         private void WinPvpBattle()
         {
-            _start.SharedLogicCore.ProcessCommand(new Command
+            ContainerHolder.Container.Resolve<SharedLogicCore>().ProcessCommand(new Command
             {
                 Timestamp = new DateTime(2025, 3, 1).Ticks,
                 CommandPvpProcessResults = new CommandPvpProcessResults { CurrentLevel = "pvp_arena", Result = EloRatingGameResult.Win }

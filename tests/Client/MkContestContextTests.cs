@@ -1,5 +1,4 @@
 using Fencing;
-using UiData;
 using Xunit;
 
 namespace Tests.Client
@@ -15,7 +14,7 @@ namespace Tests.Client
             Assert.Equal("tower_icon", context.IconProperty.GetValue());
             Assert.Equal("tower_bg", context.BackgroundProperty.GetValue());
             Assert.True(context.IsCurrentEventProperty.GetValue());
-            Assert.Same(model, ((IModelReference)context).Model);
+            Assert.Same(model, context.Model);
         }
     }
 }

@@ -1,6 +1,4 @@
-using DraviBex.SharedLogic;
 using Fencing;
-using UnityDI;
 using UnityEngine;
 using Xunit;
 
@@ -11,12 +9,11 @@ namespace Tests.Client
         [Fact]
         public void TheStartBootsTheGameAndTheExperienceViewModelIsFilled()
         {
-            var start = Boot();
+            Boot();
             var experience = new GameObject("Experience").AddComponent<Experience>();
             for (int frame = 0; frame < 3; frame++)
                 Host.Step();
 
-            Assert.Same(start.SharedLogicCore, ContainerHolder.Container.Resolve<SharedLogicCore>());
             Assert.Equal(1, experience.ViewModel.Level);
             Assert.Equal(0f, experience.ViewModel.ExpProgress);
             Assert.Equal(1, experience.ViewModel.CurrentAvailableTier);

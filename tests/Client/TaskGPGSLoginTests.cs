@@ -27,9 +27,7 @@ namespace Tests.Client
             // The start has run its own sign-in already; the service gets the achievement after it.
             Boot(signedIn);
             Warnings.Clear();
-            var achievement = Social.CreateAchievement();
-            achievement.id = "first_win";
-            Social.achievements.Add(achievement);
+            Social.achievements.Add(Social.CreateAchievement());
             var queue = new TaskQueue();
             var next = new NextTask();
             queue.Add(new TaskGPGSLogin());

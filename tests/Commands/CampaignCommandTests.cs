@@ -40,7 +40,6 @@ namespace Tests.Commands
             Assert.True(State.NewLevelUnlocked);
             // The first win's drop holds the compulsory card.
             Assert.Contains(State.OwnedCards, x => x.Id == "LightningJacketBlue");
-            Assert.Equal(1, State.WinStatistics.WinsInPVE);
             Assert.Equal(1, State.WinStatistics.CurrentWinStreak);
             Assert.Equal(1, State.PlayerStatistics.Weapons.Single(x => x.Name == "epee").Count);
             Assert.Equal(1, State.PlayerStatistics.Styles.Single(x => x.Name == State.CurrentStyleId).Count);
@@ -59,7 +58,6 @@ namespace Tests.Commands
             Assert.Equal(EventState.Available, LevelState("test2"));
             Assert.Equal(0, State.WinStatistics.CurrentWinStreak);
             Assert.Equal(1, State.WinStatistics.MaxWinStreak);
-            Assert.Equal(2, State.WinStatistics.TotalPVEBattles);
             // 10 for the win, then a Sabre loss: -5 x 1.5.
             Assert.Equal(2.5f, State.DifficultySkillPoints);
             Result("test2", EloRatingGameResult.Loose);

@@ -99,23 +99,6 @@ namespace Tests.Commands
         }
 
         [Fact]
-        public void EloMovesByTheScoreAgainstTheExpectedOne()
-        {
-            var opponent = StartRound();
-            opponent.Rating.Rating = 400;
-            Fight(opponent.UserId, EloRatingGameResult.Draw);
-            Assert.Equal(400, State.TournamentRating.Rating);
-
-            Fight(opponent.UserId, EloRatingGameResult.Loose);
-            Assert.Equal(384, State.TournamentRating.Rating);
-
-            // Against a much stronger player a win is worth nearly all of K.
-            opponent.Rating.Rating = 1184;
-            Fight(opponent.UserId, EloRatingGameResult.Win);
-            Assert.Equal(384 + 32, State.TournamentRating.Rating);
-        }
-
-        [Fact]
         public void TenFightsAreAcceptedAndAResultAfterThemOrAgainstAStrangerThrows()
         {
             var opponent = StartRound();

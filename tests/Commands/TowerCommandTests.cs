@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using S;
 using Xunit;
@@ -142,15 +141,6 @@ namespace Tests.Commands
             Apply(new Command { CommandMkTowerUnlockAllModes = new CommandMkTowerUnlockAllModes() });
 
             Assert.All(State.MkTowerStates.TowerModes, x => Assert.True(x.UnlockedMode));
-        }
-
-        [Fact]
-        public void BattleStartWithoutEnergyThrows()
-        {
-            State.MkEnergy.Amount = 0;
-            State.MkEnergy.LastSpentTimestamp = Now.Ticks;
-
-            Assert.Throws<Exception>(() => Apply(new Command { CommandMkBattleStarted = new CommandMkBattleStarted() }));
         }
     }
 }

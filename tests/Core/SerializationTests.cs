@@ -65,7 +65,7 @@ namespace Tests.Core
         [Fact]
         public void JsonKeepsMissingKeysAndReadsStructsAndDecimals()
         {
-            var target = new SaveData { Level = 3, Name = "old" };
+            var target = new SaveData { Level = 3, Name = "old", Scores = null };
             Singleton<JsonSerializator>.Instance.Deserialize(target, "{\"name\":\"new\",\"Scores\":[1]}");
             Assert.Equal(("new", 3), (target.Name, target.Level));
             Assert.Equal(new[] { 1 }, target.Scores);
@@ -78,13 +78,18 @@ namespace Tests.Core
         }
 
         [Fact]
-        public void BinarySerializatorRoundTripsLongByteEnumAndNullTargetMembers()
+        public void BinarySerializatorRoundTripsLongByteEnumAndNullMembers()
         {
             var stream = new MemoryStream();
             Singleton<BinarySerializator>.Instance.Serialize(SaveData.Sample(), stream);
 
-            var back = (SaveData)Singleton<BinarySerializator>.Instance.Deserialize(new SaveData(), new MemoryStream(stream.ToArray()));
+            var back = (SaveData)Singleton<BinarySerializator>.Instance.Deserialize(new SaveData { Scores = null }, new MemoryStream(stream.ToArray()));
             SaveData.AssertSame(SaveData.Sample(), back);
+
+            stream = new MemoryStream();
+            Singleton<BinarySerializator>.Instance.Serialize(new SaveData { Scores = null }, stream);
+            back = (SaveData)Singleton<BinarySerializator>.Instance.Deserialize(new SaveData(), new MemoryStream(stream.ToArray()));
+            Assert.Equal(("", 0), (back.Name, back.Scores.Count));
         }
 
         [Theory]

@@ -78,7 +78,7 @@ namespace Tests.Core
             writer.WriteNullable((long?)42);
             writer.WriteNullable((string)null);
             writer.Write(new DateTime(2020, 1, 2, 3, 4, 5, DateTimeKind.Utc));
-            writer.Write(IPAddress.Parse("10.1.2.3"));
+            writer.Write(IPAddress.Parse("127.0.0.1"));
             writer.Write((IBinaryData)null, true);
             writer.Write(new DateTimePeriod(new DateTime(2020, 1, 1), new DateTime(2021, 1, 1)));
             writer.Write(new Dictionary<int, string> { { 1, "x" }, { 2, "y" } }, (w, k) => w.Write(k), (w, v) => w.Write(v));
@@ -98,7 +98,7 @@ namespace Tests.Core
             Assert.Equal(42L, reader.ReadNullableInt64());
             Assert.Null(reader.ReadNullableString());
             Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5, DateTimeKind.Utc), reader.ReadDateTime());
-            Assert.Equal(IPAddress.Parse("10.1.2.3"), reader.ReadIPAddress());
+            Assert.Equal(IPAddress.Parse("127.0.0.1"), reader.ReadIPAddress());
             Assert.Null(reader.ReadIBinaryData<DateTimePeriod>(true));
             var period = reader.ReadIBinaryData<DateTimePeriod>();
             Assert.Equal(new DateTime(2021, 1, 1), period.Finish);

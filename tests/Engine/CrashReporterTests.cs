@@ -18,9 +18,9 @@ namespace Tests.Engine
             int finaly = 0;
             CrashReporter.Instance.EventFinaly += () => finaly++;
 
-            UnityEngine.Debug.LogWarning("before");
-            UnityEngine.Debug.LogException(new InvalidOperationException("boom"));
-            UnityEngine.Debug.LogException(new InvalidOperationException("after"));
+            Debug.LogWarning("before");
+            Debug.LogException(new InvalidOperationException("boom"));
+            Debug.LogException(new InvalidOperationException("after"));
 
             var report = File.ReadAllText(Assert.Single(CrashFiles()));
             Assert.Contains("InvalidOperationException: boom", report);
@@ -36,11 +36,11 @@ namespace Tests.Engine
             CrashReporter.InitInstance();
             CrashReporter.Instance.CollectFullLog = true;
 
-            UnityEngine.Debug.LogWarning("before");
+            Debug.LogWarning("before");
             Assert.Empty(CrashFiles());
-            UnityEngine.Debug.LogError("boom");
+            Debug.LogError("boom");
             Assert.Empty(CrashFiles());
-            UnityEngine.Debug.LogException(new Exception("crash"));
+            Debug.LogException(new Exception("crash"));
 
             var report = File.ReadAllText(Assert.Single(CrashFiles()));
             Assert.True(report.IndexOf("before") < report.IndexOf("boom") && report.IndexOf("boom") < report.IndexOf("crash"));
@@ -64,7 +64,7 @@ namespace Tests.Engine
             CrashReporter.InitInstance();
             CrashReporter.Instance = null;
 
-            UnityEngine.Debug.LogException(new Exception("crash"));
+            Debug.LogException(new Exception("crash"));
 
             Assert.Empty(CrashFiles());
             Assert.Equal(0, Application.quitCount);

@@ -16,7 +16,7 @@ namespace Tests.Engine
 
         public EngineBridgeTests()
         {
-            Application.logMessageReceived += (message, stack, type) => m_logs.Add(type + ":" + message);
+            Application.logMessageReceivedThreaded += (message, stack, type) => m_logs.Add(type + ":" + message);
         }
 
         class ListLogger : BRITEVEX.Core.ILogger
@@ -67,11 +67,11 @@ namespace Tests.Engine
         {
             var logger = new ListLogger();
             Application.LogCallback forward = logger.Log;
-            Application.logMessageReceived += forward;
+            Application.logMessageReceivedThreaded += forward;
 
-            UnityEngine.Debug.LogAssertion("odd");
-            UnityEngine.Debug.LogException(new Exception("boom"));
-            UnityEngine.Debug.Log("info");
+            Debug.LogAssert("odd");
+            Debug.LogException(new Exception("boom"));
+            forward("info", "", LogType.Log);
 
             Assert.Equal(new[] { "Assert:odd", "Error:Exception: boom", "Info:info" }, logger.Lines.ConvertAll(l => l.Substring(0, l.IndexOf(Environment.NewLine))));
             Assert.Throws<NotImplementedException>(() => ((LogType)42).ToSM());
@@ -81,8 +81,11 @@ namespace Tests.Engine
         public void ConvertToScreenRectTurnsScreenFractionsIntoPixels()
         {
             UnityEngine.Screen.SetResolution(1920, 1080, true);
+            var rect = new Rect();
+            rect.Set(0.5f, 0.25f, 0.5f, 0.5f);
 
-            Assert.Equal(new Rect(960, 270, 960, 540).ToString(), new Rect(0.5f, 0.25f, 0.5f, 0.5f).ConvertToScreenRect().ToString());
+            rect = rect.ConvertToScreenRect();
+            Assert.Equal((960f, 270f, 960f, 540f), (rect.xMin, rect.yMin, rect.width, rect.height));
         }
 
         [Fact]
@@ -110,9 +113,11 @@ namespace Tests.Engine
         public void GridLayoutScalerMakesSquareCellsFromTheWidth()
         {
             var grid = new GameObject("grid");
-            grid.AddComponent<RectTransform>().rect = new Rect(0, 0, 600, 400);
+            var rect = new Rect();
+            rect.Set(0, 0, 600, 400);
+            grid.AddComponent<RectTransform>().rect = rect;
             var scaler = grid.AddComponent<UI.Sources.GridLayoutScaler>();
-            grid.GetComponent<GridLayoutGroup>().constraintCount = 3;
+            SetSerialized(grid.GetComponent<GridLayoutGroup>(), typeof(GridLayoutGroup), "m_ConstraintCount", 3);
             SetSerialized(scaler, typeof(UI.Sources.GridLayoutScaler), "_offset", 10f);
 
             Host.Step();

@@ -117,6 +117,23 @@ namespace Tests.Engine
         }
 
         [Fact]
+        public void ABehaviourRemovedAtOnceAfterARequestedRemovalCanBeAddedAgain()
+        {
+            var panel = new GameObject("panel").AddComponent<Panel>();
+            var behaviour = new GameObject("behaviour").AddComponent<BehaviourPanel>();
+            panel.Init(null);
+            panel.AddBehaviour(behaviour);
+            int added = 0;
+            panel.EventAddComponent += (p, b) => added++;
+
+            panel.RemoveBehaviour(behaviour);
+            panel.RemoveBehaviourImmediate(behaviour);
+            panel.AddBehaviour(behaviour);
+
+            Assert.Equal(1, added);
+        }
+
+        [Fact]
         public void ShowPanelDuringATransitionIsDroppedButBackShowsTheNewTopAfterIt()
         {
             var screens = CreateScreens();

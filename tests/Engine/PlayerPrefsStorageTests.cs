@@ -1,6 +1,5 @@
 using System.Linq;
 using BRITEVEX.Core.Unity;
-using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
 
@@ -15,9 +14,10 @@ namespace Tests.Engine
             settings.SetFloat("Volume", 0.5f);
             settings.SetBool("Mute", true);
             settings.Save();
-            Assert.Equal(0.5f, PlayerPrefs.GetFloat("uiVolume"));
-            Assert.Equal(1, PlayerPrefs.GetInt("uiMute"));
-            Assert.False(PlayerPrefs.HasKey("Volume"));
+            var prefs = new PlayerPrefsStorage();
+            Assert.Equal(0.5f, prefs.GetFloat("uiVolume"));
+            Assert.Equal(1, prefs.GetInt("uiMute"));
+            Assert.False(prefs.HasKey("Volume"));
             Assert.True(settings.GetBool("Mute"));
 
             var save = new BinaryStoragePlayerPrefs("save");
@@ -40,8 +40,9 @@ namespace Tests.Engine
             var save = new BinaryStoragePlayerPrefs("save");
             save.SetString("big", big);
             save.Save();
-            Assert.False(PlayerPrefs.HasKey("save"));
-            Assert.True(PlayerPrefs.HasKey("save_1"));
+            var prefs = new PlayerPrefsStorage();
+            Assert.False(prefs.HasKey("save"));
+            Assert.True(prefs.HasKey("save_1"));
 
             var loaded = new BinaryStoragePlayerPrefs("save");
             Assert.True(loaded.Load());
@@ -49,7 +50,7 @@ namespace Tests.Engine
 
             save.SetString("big", "small");
             save.Save();
-            Assert.False(PlayerPrefs.HasKey("save_0"));
+            Assert.False(prefs.HasKey("save_0"));
             loaded = new BinaryStoragePlayerPrefs("save");
             loaded.Load();
             Assert.Equal("small", loaded.GetString("big"));

@@ -4,8 +4,7 @@ using S;
 namespace DraviBex.SharedLogic.Entity
 {
     /// <summary>
-    /// Per card type: whether the equipped card of that type belongs to the current school. A
-    /// type never set reads false.
+    /// Per card type: whether the equipped card of that type belongs to the current school.
     /// </summary>
     public class SchoolBonuses
     {
@@ -13,11 +12,6 @@ namespace DraviBex.SharedLogic.Entity
 
         public bool this[ItemCardType type]
         {
-            get
-            {
-                bool value;
-                return _bonuses.TryGetValue(type, out value) && value;
-            }
             set { _bonuses[type] = value; }
         }
     }

@@ -145,8 +145,6 @@ namespace DraviBex.SharedLogic.Modules
 				case CampaignSection.Arcade:
 				case CampaignSection.HighRating:
 				case CampaignSection.Campaign:
-				case CampaignSection.Tier:
-				case CampaignSection.Special:
 					_sharedLogicCore.State.WinStatistics.TotalPVEBattles++;
 					if(win)
 					{

@@ -312,7 +312,8 @@ namespace BRITEVEX.Core.Serialization
 
 				foreach (var pair in m_fields)
 				{
-					var fieldValue = pair.Key.GetValue(obj);
+					// The format has no null mark: a null member is written as its empty value.
+					var fieldValue = pair.Key.GetValue(obj) ?? SerializationHelpers.CreateInstance(pair.Key.DataType);
 					pair.Value.Serialize(bw, fieldValue);
 				}
 			}
@@ -335,10 +336,10 @@ namespace BRITEVEX.Core.Serialization
 				{
 					foreach (var pair in m_fields)
 					{
-						var fieldValue = pair.Key.GetValue(obj) ?? SerializationHelpers.CreateInstance(pair.Key.DataType);
+						var fieldValue = pair.Key.GetValue(obj);
 
-						var newValue = pair.Value.Deserialize(br, fieldValue);
-						if (newValue != fieldValue && !fieldValue.Equals(newValue))
+						var newValue = pair.Value.Deserialize(br, fieldValue ?? SerializationHelpers.CreateInstance(pair.Key.DataType));
+						if (!Equals(fieldValue, newValue))
 							pair.Key.SetValue(obj, newValue);
 					}
 				}

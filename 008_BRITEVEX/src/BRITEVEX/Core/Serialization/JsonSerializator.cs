@@ -130,11 +130,11 @@ namespace BRITEVEX.Core.Serialization
                             object value = data[f.Key.Name];
                             // The current value is passed down so nested objects and collections
                             // are filled in place rather than recreated; a null one is created first.
-                            var currentValue = f.Key.GetValue(obj) ?? SerializationHelpers.CreateInstance(f.Key.DataType);
-                            object objDeserialized = f.Value.Deserialize(value, currentValue);
+                            var currentValue = f.Key.GetValue(obj);
+                            object objDeserialized = f.Value.Deserialize(value, currentValue ?? SerializationHelpers.CreateInstance(f.Key.DataType));
                             // Writes back only when the result differs, which saves reflection
                             // setters for unchanged values.
-                            if (objDeserialized != currentValue && !currentValue.Equals(objDeserialized))
+                            if (!Equals(currentValue, objDeserialized))
                             {
                                 try
                                 {

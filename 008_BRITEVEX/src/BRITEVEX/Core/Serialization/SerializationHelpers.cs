@@ -26,14 +26,18 @@ namespace BRITEVEX.Core.Serialization
         }
 
         /// <summary>
-        /// String has no parameterless constructor, so an empty string stands in as the start
-        /// value.
+        /// String and arrays have no parameterless constructor, so an empty string or array stands
+        /// in as the start value.
         /// </summary>
         public static object CreateInstance(System.Type type)
         {
             if (type == typeof(string))
             {
                 return "";
+            }
+            if (type.IsArray)
+            {
+                return System.Array.CreateInstance(type.GetElementType(), 0);
             }
             return System.Activator.CreateInstance(type);
         }

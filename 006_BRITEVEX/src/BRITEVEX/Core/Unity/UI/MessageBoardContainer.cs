@@ -103,8 +103,8 @@ namespace BRITEVEX.Core.Unity.UI
 			// with priority 5 rejects another priority-5 message but yields to a priority-6 one.
 			if(m_currMB != null)
 			{
-				// Returns false only when the new message does not outrank a visible board. A
-				// board that is already hiding takes any message as the next one.
+				// Returns false when the new message does not outrank a visible board. A board
+				// that is already hiding takes it as the next one, unless the queued one outranks it.
 				if(mbSettings.Priority <= m_currMB.Priority && m_currMB.State.IsVisible())
 				{
 					return false;

@@ -367,6 +367,7 @@ namespace BRITEVEX.Core.Unity.UI
 			EventRemoveComponent.SafeInvoke(this, behaviour);
 			behaviour.DeInit();
 			m_components.Remove(behaviour);
+			m_shouldRemove.Remove(behaviour);
 		}
 
 		private void							SetAnimatorState()
