@@ -33,17 +33,6 @@ namespace S
 		FrameNotActive = 0
 	}
 
-	[global::ProtoBuf.ProtoContract(Name=@"PerkType")]
-	public enum PerkType
-	{
-		[global::ProtoBuf.ProtoEnum(Name=@"FocusBoost", Value=0)]
-		FocusBoost = 0,
-		[global::ProtoBuf.ProtoEnum(Name=@"FocusOnBlock", Value=1)]
-		FocusOnBlock = 1,
-		[global::ProtoBuf.ProtoEnum(Name=@"FocusReduce", Value=2)]
-		FocusReduce = 2
-	}
-
 	[global::ProtoBuf.ProtoContract(Name=@"EloRatingGameResult")]
 	public enum EloRatingGameResult
 	{

@@ -35,9 +35,7 @@ namespace S
 		[global::ProtoBuf.ProtoEnum(Name=@"HighRating", Value=6)]
 		HighRating = 6,
 		[global::ProtoBuf.ProtoEnum(Name=@"Campaign", Value=7)]
-		Campaign = 7,
-		[global::ProtoBuf.ProtoEnum(Name=@"Raid", Value=8)]
-		Raid = 8
+		Campaign = 7
 	}
 
 	[global::ProtoBuf.ProtoContract(Name=@"CampaignEventType")]

@@ -6,9 +6,7 @@ namespace S
 		[global::ProtoBuf.ProtoEnum(Name=@"Undefined", Value=0)]
 		Undefined = 0,
 		[global::ProtoBuf.ProtoEnum(Name=@"mkone", Value=1)]
-		mkone = 1,
-		[global::ProtoBuf.ProtoEnum(Name=@"Man", Value=2)]
-		Man = 2
+		mkone = 1
 	}
 
 	[global::ProtoBuf.ProtoContract(Name=@"ConcentrationTutorialPassedState")]
@@ -31,9 +29,7 @@ namespace S
 	public enum TutorialFlags
 	{
 		[global::ProtoBuf.ProtoEnum(Name=@"FacebookLogin", Value=0)]
-		FacebookLogin = 0,
-		[global::ProtoBuf.ProtoEnum(Name=@"InnerFocus", Value=1)]
-		InnerFocus = 1
+		FacebookLogin = 0
 	}
 
 	[global::ProtoBuf.ProtoContract(Name=@"TutorialActionFlags")]

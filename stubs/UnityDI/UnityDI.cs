@@ -1,5 +1,5 @@
 // Stand-in for the UnityDI dependency-injection library: a small working container (instances registered
-// by type and optional name, Resolve<T>, BuildUp filling [Dependency] fields).
+// by type, Resolve<T>, BuildUp filling [Dependency] fields).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -9,14 +9,6 @@ namespace UnityDI
     [AttributeUsage(AttributeTargets.Field)]
     public class DependencyAttribute : Attribute
     {
-        public DependencyAttribute() { }
-
-        public DependencyAttribute(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
     }
 
     public static class ContainerHolder
@@ -26,24 +18,24 @@ namespace UnityDI
 
     public class Container
     {
-        private readonly Dictionary<(Type, string), object> _instances = new Dictionary<(Type, string), object>();
+        private readonly Dictionary<Type, object> _instances = new Dictionary<Type, object>();
 
-        public Container RegisterInstance<T>(T instance, string name = null)
+        public Container RegisterInstance<T>(T instance)
         {
-            _instances[(typeof(T), name)] = instance;
+            _instances[typeof(T)] = instance;
             return this;
         }
 
         public T Resolve<T>()
         {
-            return (T)Resolve(typeof(T), null);
+            return (T)Resolve(typeof(T));
         }
 
-        private object Resolve(Type type, string name)
+        private object Resolve(Type type)
         {
             object instance;
-            if (!_instances.TryGetValue((type, name), out instance))
-                throw new InvalidOperationException("Nothing registered for " + type.FullName + (name == null ? "" : " named '" + name + "'"));
+            if (!_instances.TryGetValue(type, out instance))
+                throw new InvalidOperationException("Nothing registered for " + type.FullName);
             return instance;
         }
 
@@ -53,9 +45,8 @@ namespace UnityDI
             {
                 foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    var dependency = field.GetCustomAttribute<DependencyAttribute>();
-                    if (dependency != null)
-                        field.SetValue(obj, Resolve(field.FieldType, dependency.Name));
+                    if (field.GetCustomAttribute<DependencyAttribute>() != null)
+                        field.SetValue(obj, Resolve(field.FieldType));
                 }
             }
         }

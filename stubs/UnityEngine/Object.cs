@@ -39,8 +39,6 @@ namespace UnityEngine
             return original.InstantiateCopy();
         }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-
         internal virtual Object InstantiateCopy()
         {
             Object copy = (Object)MemberwiseClone();

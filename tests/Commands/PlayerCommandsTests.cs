@@ -50,7 +50,7 @@ namespace Tests.Commands
 
             Assert.Equal("fb1", State.FacebookId);
             Assert.Equal(10, State.Real);
-            Assert.True(Context.TutorialModule.IsStepPassed(TutorialFlags.FacebookLogin));
+            Assert.Equal(1 << (int)TutorialFlags.FacebookLogin, State.TutorialSteps);
 
             Apply(new Command { CommandFacebookLogin = new CommandFacebookLogin { FacebookId = "fb2" } });
 
@@ -90,13 +90,12 @@ namespace Tests.Commands
 
             Apply(new Command
             {
-                CommandTutorInfoPassed = new CommandTutorInfoPassed { Flag = TutorialFlags.InnerFocus },
+                CommandTutorInfoPassed = new CommandTutorInfoPassed { Flag = (TutorialFlags)1 },
                 CommandSetNewPlayerMetaTutorialStepPassed = new CommandSetNewPlayerMetaTutorialStepPassed { Flag = MetaTutorialNewPlayersFlags.LoosenInLevel },
                 CommandSetOldPlayerMetaTutorialStepPassed = new CommandSetOldPlayerMetaTutorialStepPassed { Flag = 3 }
             });
 
-            Assert.True(Context.TutorialModule.IsStepPassed(TutorialFlags.InnerFocus));
-            Assert.False(Context.TutorialModule.IsStepPassed(TutorialFlags.FacebookLogin));
+            Assert.Equal(1 << 1, State.TutorialSteps);
             Assert.True(Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialNewPlayersFlags.LoosenInLevel));
             // The default state's first new-player bit stays.
             Assert.Equal(1 | 1 << 2, State.MetaTutorialNewPlayersFlags);

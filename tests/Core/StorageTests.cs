@@ -112,6 +112,18 @@ namespace Tests.Core
         }
 
         [Fact]
+        public void DictionaryWrittenAsObjectReadsBack()
+        {
+            var stream = new MemoryStream();
+            new BinaryWriter(stream).WriteObject(new SMDictionary<string, int> { { "a", 1 }, { "b", 2 } });
+
+            stream.Position = 0;
+            object obj;
+            Assert.True(new BinaryReader(stream).ReadObject(out obj));
+            Assert.Equal(2, ((SMDictionary<string, int>)obj)["b"]);
+        }
+
+        [Fact]
         public void HashedDataFailsCheckWhenBytesChange()
         {
             Func<byte[], byte[]> hasher = d => System.Security.Cryptography.SHA256.HashData(d);

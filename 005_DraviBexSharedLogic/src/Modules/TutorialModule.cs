@@ -19,11 +19,6 @@ namespace DraviBex.SharedLogic.Modules
 			_sharedLogicCore = sharedLogicCore;
 		}
 
-		public bool IsStepPassed(TutorialFlags step)
-		{
-			return (_sharedLogicCore.State.TutorialSteps & (1 << (int)step)) != 0;
-		}
-
 		internal void SetTutorialInfoPassed(TutorialFlags step)
 		{
 			_sharedLogicCore.State.TutorialSteps |= 1 << (int)step;

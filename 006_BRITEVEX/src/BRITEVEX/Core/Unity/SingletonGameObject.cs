@@ -19,7 +19,7 @@ namespace BRITEVEX.Core.Unity
 			if(sm_instance == null)
 			{
 				GameObject prefab = sm_prefabPath != null ? Resources.Load<GameObject>(sm_prefabPath) : null;
-				GameObject gameObject = prefab != null ? Object.Instantiate(prefab) : new GameObject(typeof(T).Name);
+				GameObject gameObject = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject(typeof(T).Name);
 
 				// Assigned before Init, so Instance used during Init returns this object.
 				sm_instance = gameObject.GetComponent<T>() ?? gameObject.AddComponent<T>();

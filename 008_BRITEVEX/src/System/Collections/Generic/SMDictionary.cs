@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Security.Permissions;
 
 namespace System.Collections.Generic
@@ -37,6 +38,11 @@ namespace System.Collections.Generic
 		/// </summary>
 		public SMDictionary(IDictionary<TKey, TValue> dictionary)
 			: base(dictionary)
+		{
+		}
+
+		protected SMDictionary(SerializationInfo info, StreamingContext context)
+			: base(info, context)
 		{
 		}
 
