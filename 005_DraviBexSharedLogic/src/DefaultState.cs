@@ -11,6 +11,7 @@ namespace DraviBex.SharedLogic
 	{
 		public const int DefaultMkAmount = 3;
 		public const int DefaultAdvertisementAmount = 1;
+		public const int StateVersion = 11;
 
 		/// <summary>
 		/// Builds a fresh profile. Definitions must already hold at least one style, the first
@@ -38,7 +39,7 @@ namespace DraviBex.SharedLogic
 			InitializeTower(defs, state);
 			// Marks the profile as created at format version 11, with the tutorials already
 			// flagged.
-			state.Version = 11;
+			state.Version = StateVersion;
 			state.ConcentrationTutorialPassedState = ConcentrationTutorialPassedState.Passed; 			
 			state.MetaTutorialNewPlayersFlags = 1; 
 			// All bits set, so every old-player tutorial flag counts as set.

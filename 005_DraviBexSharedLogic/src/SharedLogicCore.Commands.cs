@@ -1,4 +1,5 @@
 using System;
+using DraviBex.SharedLogic.Utils;
 using S;
 
 namespace DraviBex.SharedLogic
@@ -8,8 +9,8 @@ namespace DraviBex.SharedLogic
 		/// <summary>
 		/// Applies one player action at its own time (Timestamp, DateTime ticks): each non-null member
 		/// goes to its handler, in the order they are declared in Command. Members whose rules are not
-		/// held here (club missions, daily reward, gender, colour, registration date, unlock-all,
-		/// leaderboard screen, reset-showed, state version, fight statistics tier, campaign event
+		/// held here (club missions other than completing one, daily reward, gender, colour,
+		/// registration date, unlock-all, leaderboard screen, fight statistics tier, campaign event
 		/// refresh and replace, action activation, BuyMoney, reward notification) are left alone.
 		/// </summary>
 		public void ProcessCommand(Command command)
@@ -45,6 +46,7 @@ namespace DraviBex.SharedLogic
 			if (command.CommandTutorInfoPassed != null) Context.TutorialModule.SetTutorialInfoPassed(command.CommandTutorInfoPassed.Flag);
 			if (command.CommanPvpUpdateTournament != null) Context.PvpModule.UpdateCurrentTournamentId(time);
 			if (command.CommandActionLearned != null) Context.TutorialModule.SetActionLearned(command.CommandActionLearned.Flag);
+			if (command.CommandClubCompleteMission != null) Context.ClubModule.OnMissionCompleted(command.CommandClubCompleteMission.MissionId);
 			if (command.CommandRegisterBlock != null)
 				Context.QuestModule.RegisterBlock(command.CommandRegisterBlock.LevelId, command.CommandRegisterBlock.CountOfBlocks, time);
 			if (command.CommandFacebookLogin != null) Context.PlayerIdentity.SetFacebookId(command.CommandFacebookLogin.FacebookId, time);
@@ -61,7 +63,13 @@ namespace DraviBex.SharedLogic
 			if (command.CommandCheckClubFriendsCount != null) Context.QuestModule.CheckClubFriendsCount(command.CommandCheckClubFriendsCount.FriendCount, time);
 			if (command.CommandCompleteQuestUseFocus != null) Context.QuestModule.CheckQuestUseFocus(command.CommandCompleteQuestUseFocus.CounterOfUseFocus, time);
 			if (command.CommandRegisterQuestNonStopAttack != null) Context.QuestModule.RegisterQuestNonStopAttack(time);
+			if (command.CommandProcessStateVersion != null && State.Version < DefaultState.StateVersion)
+			{
+				new WipeCompensator(State, this).Compensate();
+				State.Version = DefaultState.StateVersion;
+			}
 			if (command.CommandOverrideUserId != null) Context.PlayerIdentity.OverrideUserId(command.CommandOverrideUserId.NewId);
+			if (command.CommandResetShowed != null) Context.PlayerStatisticsModule.StatisticsResetShowed = true;
 			if (command.CommandMkTowerPassingStarted != null) Context.MkTowerModule.StartContest(time);
 			if (command.CommandMkBattleStarted != null) Context.MkTowerModule.BattleStarted(time);
 			if (command.CommandRemoveNotificationToIndex != null) Context.NotificationModule.RemoveNotification(command.CommandRemoveNotificationToIndex.Index);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using DraviBex.NoUnityUtils.Log;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.TaskQueueLib;
@@ -10,8 +11,9 @@ using UnityEngine;
 namespace Fencing
 {
     /// <summary>
-    /// The program's start: loads the data files, creates the shared logic, registers what the
-    /// [Dependency] fields and Resolve calls ask for, then runs the start-up tasks. Its Awake must
+    /// The program's start: hands the rules' log on to the engine's, loads the data files, creates the
+    /// shared logic, registers what the [Dependency] fields and Resolve calls ask for, then runs the
+    /// start-up tasks. Its Awake must
     /// come before the Awake of the components that it serves (Experience).
     /// </summary>
     public class GameStart : MonoBehaviour
@@ -23,6 +25,7 @@ namespace Fencing
 
         private void Awake()
         {
+            LogProvider.EventLog += UnityEngine.Debug.Log;
             var definitions = JsonConvert.DeserializeObject<Definitions>(
                 File.ReadAllText(Path.Combine(DataFolder, "definitions.json")));
             var state = DefaultState.CreateDefaultState(definitions, UserId);

@@ -1175,6 +1175,15 @@ namespace S
 		private global::ProtoBuf.IExtension extensionObject;
 		public CommandClubCompleteMission() {}
 
+		private string _MissionId = "";
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"MissionId", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string MissionId
+		{
+			get { return _MissionId; }
+			set { _MissionId = value; }
+		}
+
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}

@@ -5,6 +5,7 @@ namespace UnityEngine
 {
     public static class Debug
     {
+        public static void Log(object message) { Send(message, LogType.Log); }
         public static void LogWarning(object message, Object context) { Send(message, LogType.Warning); }
         public static void LogError(object message, Object context) { Send(message, LogType.Error); }
         public static void LogAssertion(object message, Object context) { Send(message, LogType.Assert); }

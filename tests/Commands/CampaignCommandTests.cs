@@ -65,15 +65,36 @@ namespace Tests.Commands
         }
 
         [Fact]
-        public void BossWinOpensTheNextTierAndOwnsTheLevelsProperty()
+        public void LossInTheTutorialPackageLevelIsFlaggedUntilItIsWon()
         {
             ResetFirstStep();
+
+            Result("test1", EloRatingGameResult.Loose);
+            Assert.True(Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialNewPlayersFlags.LoosenInLevel));
+
             Result("test1", EloRatingGameResult.Win);
-            Result("test2", EloRatingGameResult.Win);
+            Assert.False(Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialNewPlayersFlags.LoosenInLevel));
+        }
+
+        [Fact]
+        public void CupAndBossWinsOpenARandomEventTheBlockedLevelAndTheNextTier()
+        {
+            ResetFirstStep();
+            foreach (var level in new[] { "test1", "test2", "cup_1", "cup_2" })
+                Result(level, EloRatingGameResult.Win);
+
+            // The cup's last stage counts a tournament win and puts the pool's event in its place.
+            var random = State.Levels[State.Levels.FindIndex(x => x.Id == "cup_2") - 1];
+            Assert.Equal(("one_touch", EventState.Available, "cup_2"), (random.Id, random.EventState, random.OldId));
+            Assert.Equal(1, State.WinStatistics.WinsInTournament);
+            Assert.Equal(EventState.Available, LevelState("boss_tier0"));
 
             Result("boss_tier0", EloRatingGameResult.Win);
 
-            Assert.Equal(EventState.Available, LevelState("korea1"));
+            // The level that the boss held back takes the place of the next tier's first event.
+            var blocked = State.Levels.Single(x => x.Id == "korea_blocked");
+            Assert.Equal((EventState.Available, "korea1"), (blocked.EventState, blocked.OldId));
+            Assert.Equal(EventState.Active, LevelState("korea1"));
             Assert.Equal(EventState.Active, LevelState("korea_boss"));
             Assert.True(State.IsUnlockTierSequenceActive);
             Assert.True(State.IsNewCardsInShop);

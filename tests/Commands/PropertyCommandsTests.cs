@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DraviBex.SharedLogic.Utils;
 using S;
 using Xunit;
 
@@ -105,11 +104,12 @@ namespace Tests.Commands
         }
 
         /// <summary>
-        /// A profile from before the wipe: two battles happened, the tutorial bit 17 is set and the
-        /// gym is owned.
+        /// A profile of version 10, from before the wipe: two battles happened, the tutorial bit 17
+        /// is set and the gym is owned.
         /// </summary>
         void PrepareWipedProfile()
         {
+            State.Version = 10;
             State.Levels.Add(new CampaignLevelState { Id = "old_city", EventState = EventState.Happened });
             State.Levels.Add(new CampaignLevelState { Id = "old_city", EventState = EventState.Happened });
             State.TutorialSteps |= 131072;
@@ -117,12 +117,15 @@ namespace Tests.Commands
             State.StateStyles.Single(x => x.Id == "german").StateStyle = ItemStyleState.Lock;
         }
 
+        readonly Command ProcessStateVersion = new Command { CommandProcessStateVersion = new CommandProcessStateVersion() };
+
         [Fact]
         public void CompensationAfterAWipeIsGivenOnce()
         {
             PrepareWipedProfile();
-            new WipeCompensator(State, Core).Compensate();
+            Apply(ProcessStateVersion);
 
+            Assert.Equal(11, State.Version);
             Assert.False(State.WipeInfo.WipeCompleted);
             Assert.Contains("styleslocker", State.UnlockedLockers);
             Assert.Equal(ItemStyleState.Opened, State.StateStyles.Single(x => x.Id == "german").StateStyle);
@@ -139,10 +142,24 @@ namespace Tests.Commands
             Assert.Equal(3, State.OwnedCards.Sum(x => x.Quantity));
             Assert.Contains(State.OwnedCards, x => x.Id == "common_head");
 
+            Apply(ProcessStateVersion);
             Apply(give);
 
             Assert.Equal(5, State.Real);
             Assert.Equal(3, State.OwnedCards.Sum(x => x.Quantity));
+        }
+
+        [Fact]
+        public void StateAtTheCurrentVersionKeepsItsProgress()
+        {
+            PrepareWipedProfile();
+            State.Version = 11;
+
+            Apply(ProcessStateVersion);
+
+            Assert.Null(State.WipeInfo);
+            Assert.Equal(2, State.Levels.Count(x => x.Id == "old_city"));
+            Assert.Empty(State.UnlockedLockers);
         }
 
         [Fact]
@@ -153,11 +170,11 @@ namespace Tests.Commands
             State.Levels.Single(x => x.Id == "test1").EventState = EventState.Passed;
             State.ReceivedMessageEvents.Add("msg_intro");
 
-            new WipeCompensator(State, Core).Compensate();
+            Apply(ProcessStateVersion);
 
             Assert.True(State.WipeInfo.WipeCompleted);
             Assert.Empty(State.WipeInfo.MainCompensation);
-            Assert.Equal(new[] { "test1", "test2", "boss_tier0" }, State.Levels.Select(x => x.Id));
+            Assert.Equal(new[] { "test1", "test2", "cup", "cup_1", "cup_2", "one_touch", "boss_tier0" }, State.Levels.Select(x => x.Id));
             Assert.Equal(EventState.Active, State.Levels[0].EventState);
             Assert.Empty(State.UnlockedLockers);
             Assert.Empty(State.ReceivedMessageEvents);

@@ -31,7 +31,6 @@ namespace Tests.Commands
         [Fact]
         public void BattleActionsCountForTheirQuestsAndContractsOnlyInPvp()
         {
-            Give("quest_first_hit");
             var action = new CommandQuestRegisterBattleAction { LevelId = "test1", Action = BattleActionType.Null, IsFirst = true };
 
             Apply(new Command { CommandQuestRegisterBattleAction = action });
@@ -83,8 +82,6 @@ namespace Tests.Commands
         [Fact]
         public void NonStopAttacksAndEquipmentChecksMoveTheirQuests()
         {
-            Give("quest_mood", "quest_collect_equip", "quest_upgrade_equip", "quest_max_upgrade_equip", "quest_equip_bonus");
-
             Apply(new Command { CommandRegisterQuestNonStopAttack = new CommandRegisterQuestNonStopAttack() });
             Apply(new Command { CommandRegisterQuestNonStopAttack = new CommandRegisterQuestNonStopAttack() });
             Apply(new Command { CommandCheckCollectEquip = new CommandCheckCollectEquip { CardsId = { "common_head", "rare_head" } } });
@@ -107,8 +104,6 @@ namespace Tests.Commands
         [Fact]
         public void IncreaseCompleteAndClaimRevenueOnce()
         {
-            Give("quest_upgrade_equip");
-
             Apply(new Command { CommandIncreaseQuestCompletedNumber = new CommandIncreaseQuestCompletedNumber { QuestId = "quest_upgrade_equip", Delta = 2 } });
             Assert.False(Quest("quest_upgrade_equip").CompleteRegistred);
 
@@ -136,7 +131,6 @@ namespace Tests.Commands
         [Fact]
         public void ClaimedRevenueChainsToAFollowUpQuestThatKeepsTheSurplus()
         {
-            Give("quest_win_series");
             for (var i = 0; i < 5; i++)
                 Apply(new Command { CommandPvpProcessResults = new CommandPvpProcessResults { CurrentLevel = "pvp_arena", Result = EloRatingGameResult.Win } });
 
@@ -191,6 +185,14 @@ namespace Tests.Commands
             Assert.Null(Quest("quest_style_german"));
             Assert.Equal("german", unlocked);
             Assert.Equal(2, State.Real);
+        }
+
+        [Fact]
+        public void CompletedClubMissionCountsForTheClubMissionsQuest()
+        {
+            Apply(new Command { CommandClubCompleteMission = new CommandClubCompleteMission { MissionId = "mission_1" } });
+
+            Assert.Equal(1, Quest("quest_club_missions").Completed);
         }
 
         [Fact]
