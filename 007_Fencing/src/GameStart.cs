@@ -13,8 +13,8 @@ namespace Fencing
     /// <summary>
     /// The program's start: hands the rules' log on to the engine's, loads the data files, creates the
     /// shared logic, registers what the [Dependency] fields and Resolve calls ask for, then runs the
-    /// start-up tasks. Its Awake must
-    /// come before the Awake of the components that it serves (Experience).
+    /// start-up tasks. Its Awake must come before the Awake of the components that it serves
+    /// (Experience).
     /// </summary>
     public class GameStart : MonoBehaviour
     {
