@@ -81,6 +81,13 @@ namespace Tests.Core
             source["Ratio"] = "0.5";
             Assert.Equal(0.25f, config.GetFloat("Ratio"));
             Assert.True(((IStorage)config).HasKey("Bad"));
+
+            // A key only set, never read, is read anew from the source like the others.
+            ((IStorage)config).SetInt("Level", 3);
+            source["Level"] = "4";
+            var reloaded = new ConfigCached(k => source.TryGetValue(k, out var v) ? v : null);
+            reloaded.CacheValuesLike(config);
+            Assert.Equal((0.5f, 160, 4), (reloaded.GetFloat("Ratio"), reloaded.GetInt("Port"), reloaded.GetInt("Level")));
         }
 
         [Fact]

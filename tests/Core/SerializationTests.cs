@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using BRITEVEX.Core;
 using BRITEVEX.Core.Serialization;
 using Xunit;
@@ -48,6 +49,15 @@ namespace Tests.Core
 
     public class Point { [SerializeField] public Vector2f Pos; [SerializeField] public Vector3f Dir; [SerializeField] public decimal Price; }
 
+    /// <summary>Holds the building of its member's plan until the test lets it go.</summary>
+    public class HeldField : SerializeField
+    {
+        public static readonly ManualResetEventSlim Building = new ManualResetEventSlim(), Release = new ManualResetEventSlim();
+        public HeldField() { Building.Set(); Release.Wait(5000); }
+    }
+
+    public class HeldData { [HeldField] public int Value; }
+
     public class SerializationTests
     {
         [Fact]
@@ -60,6 +70,23 @@ namespace Tests.Core
             Assert.DoesNotContain("NotSaved", json);
             var back = (SaveData)Singleton<JsonSerializator>.Instance.Deserialize(new SaveData(), json);
             SaveData.AssertSame(SaveData.Sample(), back);
+        }
+
+        [Fact]
+        public void JsonPlanBeingBuiltOnAnotherThreadIsWaitedFor()
+        {
+            var first = new Thread(() => Singleton<JsonSerializator>.Instance.Serialize(new HeldData { Value = 1 }));
+            first.Start();
+            Assert.True(HeldField.Building.Wait(5000));
+            string json = null;
+            var second = new Thread(() => json = Singleton<JsonSerializator>.Instance.Serialize(new HeldData { Value = 7 }));
+            second.Start();
+            second.Join(300);
+            HeldField.Release.Set();
+            first.Join();
+            second.Join();
+
+            Assert.Equal("{\"Value\":7}", json);
         }
 
         [Fact]

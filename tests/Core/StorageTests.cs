@@ -121,6 +121,12 @@ namespace Tests.Core
             object obj;
             Assert.True(new BinaryReader(stream).ReadObject(out obj));
             Assert.Equal(2, ((SMDictionary<string, int>)obj)["b"]);
+
+            // A type that is neither the library's own nor a primitive or collection of them is refused.
+            stream = new MemoryStream();
+            new BinaryWriter(stream).WriteObject(new Version(1, 2));
+            stream.Position = 0;
+            Assert.False(new BinaryReader(stream).ReadObject(out obj));
         }
 
         [Fact]

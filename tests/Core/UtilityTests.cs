@@ -119,6 +119,15 @@ namespace Tests.Core
             ev.InvokeSlow(1);
             ev.SafeInvoke(2);
             Assert.Equal(new[] { "once1", "always1", "always2" }, calls);
+
+            // A handler that throws leaves nothing behind for the next call.
+            Action<int> failing = x => { throw new InvalidOperationException(); };
+            ev += failing;
+            Assert.Throws<InvalidOperationException>(() => ev.SafeInvoke(3));
+            ev -= failing;
+            calls.Clear();
+            ev.SafeInvoke(4);
+            Assert.Equal(new[] { "always4" }, calls);
         }
 
         [Fact]

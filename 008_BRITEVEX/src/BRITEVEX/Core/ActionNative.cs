@@ -46,7 +46,7 @@ namespace BRITEVEX.Core
 				return m_delegates == null;
 
 			ActionNative action = other as ActionNative;
-			if (action != (ActionNative)null)
+			if ((object)action != null)
 				return m_delegates == action.m_delegates;
 
 			System.Action native = other as System.Action;
@@ -217,7 +217,7 @@ namespace BRITEVEX.Core
 				return m_delegates == null;
 
 			ActionNative<T> action = other as ActionNative<T>;
-			if (action != (ActionNative<T>)null)
+			if ((object)action != null)
 				return m_delegates == action.m_delegates;
 
 			System.Action<T> native = other as System.Action<T>;
@@ -379,7 +379,7 @@ namespace BRITEVEX.Core
 				return m_delegates == null;
 
 			ActionNative<T1, T2> action = other as ActionNative<T1, T2>;
-			if (action != (ActionNative<T1, T2>)null)
+			if ((object)action != null)
 				return m_delegates == action.m_delegates;
 
 			System.Action<T1, T2> native = other as System.Action<T1, T2>;
@@ -536,7 +536,7 @@ namespace BRITEVEX.Core
 				return m_delegates == null;
 
 			ActionNative<T1, T2, T3> action = other as ActionNative<T1, T2, T3>;
-			if (action != (ActionNative<T1, T2, T3>)null)
+			if ((object)action != null)
 				return m_delegates == action.m_delegates;
 
 			System.Action<T1, T2, T3> native = other as System.Action<T1, T2, T3>;

@@ -62,8 +62,8 @@ namespace BRITEVEX.Core {
         /// <see cref="Invoke"/> and the <see cref="ActionOptimizedAllocExtensions.SafeInvoke"/> methods.
         /// </remarks>
         public void Invoke() {
-            // m_tempListDelegates is nonempty only while an Invoke runs or after one ended by an
-            // exception. A handler calling Invoke on this same instance therefore fails this
+            // m_tempListDelegates is nonempty only while an Invoke runs; it is cleared even when a
+            // handler throws. A handler calling Invoke on this same instance therefore fails this
             // check.
             Assert.TestStrong( m_tempListDelegates.Count == 0, "Recursion call occurred. Consider to use InvokeSlow insted." );
             // Handlers run from this copy outside the lock, so they may add or remove handlers;
@@ -72,11 +72,12 @@ namespace BRITEVEX.Core {
                 m_tempListDelegates.AddRange( m_listDelegates );
             var length = m_tempListDelegates.Count;
             // No null check here, unlike InvokeSlow: a null handler added through + throws.
-            for ( var i = 0; i < length; i++ )
-                m_tempListDelegates[i]();
-            // Skipped when a handler throws. The list then stays filled, so later Invoke calls
-            // fail the check above and InvokeSlow keeps allocating its own list.
-            m_tempListDelegates.Clear();
+            try {
+                for ( var i = 0; i < length; i++ )
+                    m_tempListDelegates[i]();
+            } finally {
+                m_tempListDelegates.Clear();
+            }
         } //Invoke
 
         /// <summary>
@@ -106,13 +107,16 @@ namespace BRITEVEX.Core {
             }
             // Handlers run outside both locks, so they can re-enter InvokeSlow or change the
             // handler set without blocking each other.
-            foreach ( var d in tempListDelegates )
-                if ( d != null )
-                    d();
-            // Cleared under its own lock, which is also the lock other callers take to test the
-            // shared list's Count.
-            lock ( tempListDelegates )
-                tempListDelegates.Clear();
+            try {
+                foreach ( var d in tempListDelegates )
+                    if ( d != null )
+                        d();
+            } finally {
+                // Cleared under its own lock, which is also the lock other callers take to test the
+                // shared list's Count.
+                lock ( tempListDelegates )
+                    tempListDelegates.Clear();
+            }
         } //InvokeSlow
 
         /// <summary>
@@ -205,16 +209,18 @@ namespace BRITEVEX.Core {
         /// </remarks>
         /// <param name="param">An action param.</param>
         public void Invoke( T param ) {
-            // Fails when called from inside a running Invoke on this instance, or after a handler
-            // threw in one.
+            // Fails when called from inside a running Invoke on this instance.
             Assert.TestStrong( m_tempListDelegates.Count == 0, "Recursion call occurred. Consider to use InvokeSlow insted." );
             lock ( this )
                 m_tempListDelegates.AddRange( m_listDelegates );
             var length = m_tempListDelegates.Count;
             // Null handlers throw here; InvokeSlow skips them.
-            for ( var i = 0; i < length; i++ )
-                m_tempListDelegates[i]( param );
-            m_tempListDelegates.Clear();
+            try {
+                for ( var i = 0; i < length; i++ )
+                    m_tempListDelegates[i]( param );
+            } finally {
+                m_tempListDelegates.Clear();
+            }
         } //Invoke
 
         /// <summary>
@@ -240,11 +246,14 @@ namespace BRITEVEX.Core {
                         tempListDelegates.AddRange( m_listDelegates );
             }
             // Handlers run outside both locks, so re-entering InvokeSlow is allowed.
-            foreach ( var d in tempListDelegates )
-                if ( d != null )
-                    d( param );
-            lock ( tempListDelegates )
-                tempListDelegates.Clear();
+            try {
+                foreach ( var d in tempListDelegates )
+                    if ( d != null )
+                        d( param );
+            } finally {
+                lock ( tempListDelegates )
+                    tempListDelegates.Clear();
+            }
         } //InvokeSlow
 
         /// <summary>
@@ -336,16 +345,18 @@ namespace BRITEVEX.Core {
         /// <param name="param1">An action first param.</param>
         /// <param name="param2">An action second param.</param>
         public void Invoke( T1 param1, T2 param2 ) {
-            // Fails when called from inside a running Invoke on this instance, or after a handler
-            // threw in one.
+            // Fails when called from inside a running Invoke on this instance.
             Assert.TestStrong( m_tempListDelegates.Count == 0, "Recursion call occurred. Consider to use InvokeSlow insted." );
             lock ( this )
                 m_tempListDelegates.AddRange( m_listDelegates );
             var length = m_tempListDelegates.Count;
             // Null handlers throw here; InvokeSlow skips them.
-            for ( var i = 0; i < length; i++ )
-                m_tempListDelegates[i]( param1, param2 );
-            m_tempListDelegates.Clear();
+            try {
+                for ( var i = 0; i < length; i++ )
+                    m_tempListDelegates[i]( param1, param2 );
+            } finally {
+                m_tempListDelegates.Clear();
+            }
         } //Invoke
 
         /// <summary>
@@ -372,11 +383,14 @@ namespace BRITEVEX.Core {
                         tempListDelegates.AddRange( m_listDelegates );
             }
             // Handlers run outside both locks, so re-entering InvokeSlow is allowed.
-            foreach ( var d in tempListDelegates )
-                if ( d != null )
-                    d( param1, param2 );
-            lock ( tempListDelegates )
-                tempListDelegates.Clear();
+            try {
+                foreach ( var d in tempListDelegates )
+                    if ( d != null )
+                        d( param1, param2 );
+            } finally {
+                lock ( tempListDelegates )
+                    tempListDelegates.Clear();
+            }
         } //InvokeSlow
 
         /// <summary>
@@ -470,16 +484,18 @@ namespace BRITEVEX.Core {
         /// <param name="param2">An action second param.</param>
         /// <param name="param3">An action third param.</param>
         public void Invoke( T1 param1, T2 param2, T3 param3 ) {
-            // Fails when called from inside a running Invoke on this instance, or after a handler
-            // threw in one.
+            // Fails when called from inside a running Invoke on this instance.
             Assert.TestStrong( m_tempListDelegates.Count == 0, "Recursion call occurred. Consider to use InvokeSlow insted." );
             lock ( this )
                 m_tempListDelegates.AddRange( m_listDelegates );
             var length = m_tempListDelegates.Count;
             // Null handlers throw here; InvokeSlow skips them.
-            for ( var i = 0; i < length; i++ )
-                m_tempListDelegates[i]( param1, param2, param3 );
-            m_tempListDelegates.Clear();
+            try {
+                for ( var i = 0; i < length; i++ )
+                    m_tempListDelegates[i]( param1, param2, param3 );
+            } finally {
+                m_tempListDelegates.Clear();
+            }
         } //Invoke
 
         /// <summary>
@@ -507,11 +523,14 @@ namespace BRITEVEX.Core {
                         tempListDelegates.AddRange( m_listDelegates );
             }
             // Handlers run outside both locks, so re-entering InvokeSlow is allowed.
-            foreach ( var d in tempListDelegates )
-                if ( d != null )
-                    d( param1, param2, param3 );
-            lock ( tempListDelegates )
-                tempListDelegates.Clear();
+            try {
+                foreach ( var d in tempListDelegates )
+                    if ( d != null )
+                        d( param1, param2, param3 );
+            } finally {
+                lock ( tempListDelegates )
+                    tempListDelegates.Clear();
+            }
         } //InvokeSlow
 
         /// <summary>
@@ -607,16 +626,18 @@ namespace BRITEVEX.Core {
         /// <param name="param3">An action third param.</param>
         /// <param name="param4">An action fourth param.</param>
         public void Invoke( T1 param1, T2 param2, T3 param3, T4 param4 ) {
-            // Fails when called from inside a running Invoke on this instance, or after a handler
-            // threw in one.
+            // Fails when called from inside a running Invoke on this instance.
             Assert.TestStrong( m_tempListDelegates.Count == 0, "Recursion call occurred. Consider to use InvokeSlow insted." );
             lock ( this )
                 m_tempListDelegates.AddRange( m_listDelegates );
             var length = m_tempListDelegates.Count;
             // Null handlers throw here; InvokeSlow skips them.
-            for ( var i = 0; i < length; i++ )
-                m_tempListDelegates[i]( param1, param2, param3, param4 );
-            m_tempListDelegates.Clear();
+            try {
+                for ( var i = 0; i < length; i++ )
+                    m_tempListDelegates[i]( param1, param2, param3, param4 );
+            } finally {
+                m_tempListDelegates.Clear();
+            }
         } //Invoke
 
         /// <summary>
@@ -645,11 +666,14 @@ namespace BRITEVEX.Core {
                         tempListDelegates.AddRange( m_listDelegates );
             }
             // Handlers run outside both locks, so re-entering InvokeSlow is allowed.
-            foreach ( var d in tempListDelegates )
-                if ( d != null )
-                    d( param1, param2, param3, param4 );
-            lock ( tempListDelegates )
-                tempListDelegates.Clear();
+            try {
+                foreach ( var d in tempListDelegates )
+                    if ( d != null )
+                        d( param1, param2, param3, param4 );
+            } finally {
+                lock ( tempListDelegates )
+                    tempListDelegates.Clear();
+            }
         } //InvokeSlow
 
         /// <summary>

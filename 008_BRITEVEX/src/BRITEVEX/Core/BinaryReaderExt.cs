@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using BRITEVEX.Core.Serialization;
 
@@ -12,7 +13,35 @@ namespace BRITEVEX.Core {
 	public static class BinaryReaderExt {
 		[ThreadStatic]
 		private static BinaryFormatter s_binaryFormatter;
-		private static BinaryFormatter BinaryFormatter => s_binaryFormatter ?? (s_binaryFormatter = new BinaryFormatter());
+		private static BinaryFormatter BinaryFormatter => s_binaryFormatter ?? (s_binaryFormatter = new BinaryFormatter { Binder = new KnownTypesBinder() });
+
+		/// <summary>
+		/// ReadObject makes only this library's own types, primitives, enums, strings, decimals and
+		/// dates, and arrays and generic lists and dictionaries of those; any other type in the
+		/// stream fails the read.
+		/// </summary>
+		private sealed class KnownTypesBinder : SerializationBinder {
+			private static readonly string[] s_collections = {
+				"System.Collections.Generic.List`1", "System.Collections.Generic.Dictionary`2", "System.Collections.Generic.KeyValuePair`2",
+				"System.Collections.Generic.GenericEqualityComparer`1", "System.Collections.Generic.EnumEqualityComparer`1", "System.Collections.Generic.ObjectEqualityComparer`1"
+			};
+
+			public override Type BindToType(string assemblyName, string typeName) {
+				var type = Type.GetType(typeName + ", " + assemblyName, true);
+				if(!IsKnown(type)) {
+					throw new SerializationException("Type is not allowed in ReadObject: " + type);
+				}
+				return type;
+			}
+
+			private static bool IsKnown(Type type) {
+				if(type.IsArray) return IsKnown(type.GetElementType());
+				if(type.IsGenericType && !type.GetGenericArguments().All(IsKnown)) return false;
+				return type.Assembly == typeof(BinaryReaderExt).Assembly || type.IsPrimitive || type.IsEnum
+					|| type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
+					|| (type.IsGenericType && s_collections.Contains(type.GetGenericTypeDefinition().FullName));
+			}
+		}
 
 		public static SMList<byte> ReadByteList(this BinaryReader _this) {
 			int count = _this.ReadInt32();

@@ -74,7 +74,10 @@ namespace BRITEVEX.Core
 
                     object defaultValue;
                     var hasDefaultValue = otherDefaultValues.TryGetValue(pair.Key, out defaultValue);
-                    getter.Invoke(this, new[] { pair.Key, otherConverters[pair.Key], hasDefaultValue, defaultValue });
+                    // A key only set, never read, has no converter and is read with the default one.
+                    Func<string, object> converter;
+                    otherConverters.TryGetValue(pair.Key, out converter);
+                    getter.Invoke(this, new[] { pair.Key, converter, hasDefaultValue, defaultValue });
                 }
             }
         }
@@ -114,7 +117,8 @@ namespace BRITEVEX.Core
                 object value;
                 if (m_valueCache.TryGetValue(key, out value))
                 {
-                    Assert.Test(value.GetType() == typeof(T), "Invalid value '" + value + "'-" + value.GetType() + " for key '" + key + "'-" + typeof(T));
+                    // A null is a cached null default, which has no type to check.
+                    Assert.Test(value == null || value.GetType() == typeof(T), () => "Invalid value '" + value + "'-" + value.GetType() + " for key '" + key + "'-" + typeof(T));
                     return (T)value;
                 }
 

@@ -67,9 +67,10 @@ namespace BRITEVEX.Core
 
         public ConfigCached Config { get; private set; }
         /// <summary>
-        /// Poll interval in the units of RunDelayedAction; the default is 10 * 1000.
+        /// Poll interval in the units of RunDelayedAction; the default is 10 * 1000. After DeInit
+        /// it is 0, and the next TryReload stops at once.
         /// </summary>
-        private int ConfigReloadTime { get { return Config.TryGet("ConfigReloadTime", 10 * 1000); } }
+        private int ConfigReloadTime { get { var config = Config; return config == null ? 0 : config.TryGet("ConfigReloadTime", 10 * 1000); } }
 
         private IConfigLoader m_configLoader;
         private readonly object m_syncObject = new Object();

@@ -303,6 +303,13 @@ namespace BRITEVEX.Core
                                 ++monitorState.ReentranceCount;
                             }
                         }
+                        else if (monitorState.OwningThread == null && monitorState.WaitingThreads.Count == 0)
+                        {
+                            // A failed try after the owner left while this thread waited: nobody
+                            // else holds the state, so it goes back to the pool as Exit would.
+                            s_monitorStates.Remove(monitor);
+                            DdMonitor.FreeMonitorState(monitorState);
+                        }
                     }
                 }
             }

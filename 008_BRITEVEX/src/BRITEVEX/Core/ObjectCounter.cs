@@ -414,10 +414,10 @@ namespace BRITEVEX.Core
             private const int FrameDepth = 3;
 
             /// <summary>
-            /// Only valid while Ref.IsAlive is true, and the target must implement ICollection.
-            /// Callers check IsAlive before reading this.
+            /// The target must implement ICollection. Callers check IsAlive before reading this; a
+            /// target collected since then counts 0.
             /// </summary>
-            public int CollectionCount { get { return ((System.Collections.ICollection)Ref.Target).Count; } }
+            public int CollectionCount { get { var target = (System.Collections.ICollection)Ref.Target; return target == null ? 0 : target.Count; } }
             public System.WeakReference Ref { get; private set; }
             public StackTrace StackTrace { get; private set; }
             public string Name { get; private set; }

@@ -78,6 +78,7 @@ namespace BRITEVEX.Core
             }
 
             m_checkerThread = null;
+            m_workEvent.Close();
             m_workEvent = null;
             m_controlledThread = null;
         }

@@ -162,8 +162,8 @@ namespace BRITEVEX.Core.Serialization
         };
 
         /// <summary>
-        /// Shared by all threads; m_cacheSyncObject guards lookups while the lock on m_cache
-        /// serializes building new plans.
+        /// Shared by all threads; the lock on m_cache guards lookups and serializes building new
+        /// plans, and m_cacheSyncObject guards each write.
         /// </summary>
         private SMDictionary<Type, SerializationInfo> m_cache = new SMDictionary<Type, SerializationInfo>();
         private object m_cacheSyncObject = new object();
@@ -176,12 +176,13 @@ namespace BRITEVEX.Core.Serialization
 
         /// <summary>
         /// Returns the cached plan or builds one. It is cached before it is filled so that
-        /// recursive and self-referencing types end on the cache hit instead of recursing forever.
+        /// recursive and self-referencing types end on the cache hit instead of recursing forever;
+        /// the lookup takes the building lock, so another thread waits until the plan is filled.
         /// </summary>
         private SerializationInfo GetSerializationInfo(Type type)
         {
             SerializationInfo si = null;
-            using (DdMonitor.Lock(m_cacheSyncObject))
+            using (DdMonitor.Lock(m_cache))
             {
                 if (m_cache.TryGetValue(type, out si))
                 {
@@ -198,8 +199,8 @@ namespace BRITEVEX.Core.Serialization
                 {
                     m_cache[type] = si;
                 }
-                // Other threads can see this entry through the lookup while its fields are still
-                // being added, hence the per-plan m_fields lock.
+                // Only this thread's own recursion sees this entry while its fields are still
+                // being added; the per-plan m_fields lock guards them as well.
                 si = FillSerializationInfo(si);
             }
 
@@ -592,11 +593,9 @@ namespace BRITEVEX.Core.Serialization
 
         public object Deserialize(object objDest, Stream stream)
         {
-            // A single Read is assumed to return the whole stream from its current position; the
-            // extra byte and the ignored length count mean a short read leaves zero bytes in the
-            // decoded string.
-            byte[] buffer = new byte[stream.Length + 1];
-            int length = stream.Read(buffer, 0, (int)stream.Length);
+            // Reads the rest of the stream from its current position.
+            byte[] buffer = new byte[stream.Length - stream.Position];
+            stream.ReadExactly(buffer, 0, buffer.Length);
             string json = buffer.ToUTF8String();
             return Deserialize(objDest, json);
         }
