@@ -48,6 +48,14 @@ namespace Tests.Client
             _experience.SetPrizeExp(500);
             Assert.Equal(0.85f, _experience.ViewModel.PredictedExp, 3);
             Assert.True(_experience.ViewModel.PredictedLevelUp);
+
+            // The last level (1000 exp) has no next one: no progress and no level-up to predict.
+            ContainerHolder.Container.Resolve<SharedLogicCore>().State.Experience = 1000;
+            WinPvpBattle();
+            Assert.Equal(5, _experience.Level);
+            Assert.Equal(0f, _experience.ViewModel.ExpProgress);
+            _experience.SetPrizeExp(50);
+            Assert.False(_experience.ViewModel.PredictedLevelUp);
         }
 
         [Fact]

@@ -141,6 +141,12 @@ namespace Tests.Commands
             Assert.Equal(255f, effects.Power);
             Assert.Equal(1, effects.LegendaryCardsCount);
             Assert.False(effects.IsSetCompleted);
+
+            // Without a school nothing of the earlier container carries over.
+            Context.CardEffectsModule.CardsEffectsFactory.GetContainer(State.EquippedCards, StyleSchoolType.Master);
+            effects = Context.CardEffectsModule.CardsEffectsFactory.GetContainer(State.EquippedCards, StyleSchoolType.Default);
+            Assert.Equal(0, effects.LegendaryCardsCount);
+            Assert.Null(effects.SchoolBonuses);
         }
 
         [Fact]

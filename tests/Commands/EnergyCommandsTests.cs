@@ -51,6 +51,7 @@ namespace Tests.Commands
             Assert.Equal(3, State.MkEnergy.Amount);
             Assert.Equal(Now.AddSeconds(600).Ticks, State.MkEnergy.LastSpentTimestamp);
             Assert.Equal(5, Tokens(Now.AddSeconds(600 * 3)));
+            Assert.Equal(TimeSpan.Zero, Context.EnergyModule.TimeToFullTank(Now.AddSeconds(600 * 3)));
         }
 
         [Fact]

@@ -53,6 +53,17 @@ namespace Tests.Commands
         }
 
         [Fact]
+        public void TutorialPackageWithNoDroppableCommonCardGivesOnlyTheJacket()
+        {
+            foreach (var def in Core.Defs.ItemCards.Where(x => x.Rarity == CardRarity.Common))
+                def.AllowDrop = false;
+
+            Buy("random_tutorial");
+
+            Assert.Equal(new[] { "LightningJacketBlue" }, State.OwnedCards.Select(x => x.Id));
+        }
+
+        [Fact]
         public void RewardDropGivesMoneyAnItemAndTheCompulsoryCard()
         {
             Drop("drop_first_win");

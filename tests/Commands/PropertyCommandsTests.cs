@@ -48,6 +48,13 @@ namespace Tests.Commands
                 Assert.Throws<Exception>(() => Buy("property_tower_flag")).Message);
             Assert.Equal("Can't find property def with id: nope",
                 Assert.Throws<Exception>(() => Buy("nope")).Message);
+
+            // A short second currency leaves the first one unspent.
+            State.Ingame = 60;
+            Core.Defs.PropertyDefs.Single(x => x.Id == "property_gym").PriceReal = 5;
+            Assert.Equal("Don't have enough real for buy property_gym",
+                Assert.Throws<Exception>(() => Buy("property_gym")).Message);
+            Assert.Equal(60, State.Ingame);
             Assert.Empty(State.OwnedProperty);
         }
 

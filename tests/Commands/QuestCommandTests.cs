@@ -172,19 +172,34 @@ namespace Tests.Commands
         }
 
         [Fact]
-        public void ClubFriendsCountOnlyWithinTheQuestAmountAndCompleteTheHiddenStyleQuest()
+        public void ClubFriendsAboveTheQuestAmountStillCompleteTheHiddenStyleQuest()
         {
             string unlocked = null;
             Context.QuestModule.OnUnlockedStyle += x => unlocked = x;
 
-            Apply(new Command { CommandCheckClubFriendsCount = new CommandCheckClubFriendsCount { FriendCount = 2 } });
+            Apply(new Command { CommandCheckClubFriendsCount = new CommandCheckClubFriendsCount { FriendCount = 0 } });
             Assert.Equal(0, Quest("quest_style_german").Completed);
 
-            Apply(new Command { CommandCheckClubFriendsCount = new CommandCheckClubFriendsCount { FriendCount = 1 } });
+            Apply(new Command { CommandCheckClubFriendsCount = new CommandCheckClubFriendsCount { FriendCount = 2 } });
 
             Assert.Null(Quest("quest_style_german"));
             Assert.Equal("german", unlocked);
             Assert.Equal(2, State.Real);
+        }
+
+        [Fact]
+        public void FriendLevelQuestsCountOnlyWinsAndALossBreaksTheStraight()
+        {
+            Action<EloRatingGameResult> result = r => Apply(new Command { CommandPvpProcessResults = new CommandPvpProcessResults { CurrentLevel = "facebook_pvp_friend", Result = r } });
+
+            result(EloRatingGameResult.Win);
+            result(EloRatingGameResult.Loose);
+            Assert.Equal(1, Quest("quest_facebook_friend").Completed);
+            Assert.Equal(0, Quest("quest_facebook_friend_straight").Completed);
+
+            result(EloRatingGameResult.Win);
+            Assert.True(Quest("quest_facebook_friend").CompleteRegistred);
+            Assert.False(Quest("quest_facebook_friend_straight").CompleteRegistred);
         }
 
         [Fact]

@@ -48,6 +48,7 @@ namespace DraviBex.SharedLogic.Factories
             }
             else
             {
+                _legendaryCardsCount = 0;
                 if (additionEffects != null)
                 {
                     _attack = additionEffects.Attack;
@@ -58,12 +59,11 @@ namespace DraviBex.SharedLogic.Factories
                 }
                 else
                 {
-                    // School bonuses and legendary count are not reset on this branch, so they
-                    // keep values from an earlier call on this instance.
                     _energy = 0;
                     _protection = 0;
                     _attack = 0;
                     _power = 0;
+                    _schoolBonuses = null;
                 }
             }
 

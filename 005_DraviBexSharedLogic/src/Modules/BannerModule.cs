@@ -27,7 +27,7 @@ namespace DraviBex.SharedLogic.Modules {
             // Country flag banners must match the player's own country; non-flag banners pass
             // regardless.
             if(d.IsCountryFlag && d.Id != _sharedLogicCore.State.Country) {
-                _sharedLogicCore.Log("Can't set banner of another country {0}");
+                _sharedLogicCore.Log("Can't set banner of another country " + countryId);
                 return;
             }
             OnChangeCountryBanner(countryId);

@@ -162,9 +162,9 @@ public class CardDropModule
         
         // The starter pack always includes this fixed item plus one random common item.
         _lastRecievedCards.Add(GetCompulsoryItem("LightningJacketBlue",1));
-        // May add null if no common droppable item exists for the rolled type; SaveProgress
-        // ignores cards with no item or money.
         _lastRecievedCards.Add(GenerateCardByRarity(S.CardRarity.Common,1));
+        // A type with no droppable common item gives no card, so its null is dropped here.
+        _lastRecievedCards.RemoveAll(card => card == null);
         
         EventGivePackage?.Invoke(_lastRecievedCards,"random_booster_text");
         SaveProgress(_lastRecievedCards);

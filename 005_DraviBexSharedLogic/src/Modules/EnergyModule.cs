@@ -191,6 +191,11 @@ namespace DraviBex.SharedLogic.Modules
 
         public TimeSpan TimeToFullTank(DateTime time)
         {
+            if (Amount(time) >= MaxEnergy)
+            {
+                return TimeSpan.Zero;
+            }
+
             // One empty slot is covered by the time to the next token; each remaining slot needs a
             // full period. Tokens already restored by time are not empty.
             var emptyEnergyops = LordaraMathf.Max(MaxEnergy - Amount(time) - 1, 0);

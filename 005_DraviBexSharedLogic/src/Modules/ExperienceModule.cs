@@ -56,13 +56,14 @@ namespace DraviBex.SharedLogic.Modules
 
         public float LevelUpProgress
         {
-            // With table {0, 100, 250} and exp 120: (120 - 100) / (250 - 100) ≈ 0.13.
-            get { return ((float)(Exp - CurrentLevelExp) / (float)(NextLevelExp - CurrentLevelExp)); }
+            // With table {0, 100, 250} and exp 120: (120 - 100) / (250 - 100) ≈ 0.13. The last level
+            // has no next one, so its progress is 0.
+            get { return NextLevelExp == CurrentLevelExp ? 0f : ((float)(Exp - CurrentLevelExp) / (float)(NextLevelExp - CurrentLevelExp)); }
         }
 
         public float LevelUpProgressWithPrize(int prizeExpAmount)
         {
-            return ((float)(Exp + prizeExpAmount - CurrentLevelExp) / (float)(NextLevelExp - CurrentLevelExp));
+            return NextLevelExp == CurrentLevelExp ? 0f : ((float)(Exp + prizeExpAmount - CurrentLevelExp) / (float)(NextLevelExp - CurrentLevelExp));
         }
 
         public override string ToString()

@@ -17,8 +17,8 @@ namespace DraviBex.SharedLogic.Modules
 		}
 
 		/// <summary>
-		/// Checks and spends each currency in turn: ingame, then real, then tower. If a later check
-		/// throws, the currencies already spent are not refunded.
+		/// Checks each currency in turn: ingame, then real, then tower, and spends them only once all
+		/// three checks pass, so a short currency leaves the others untouched.
 		/// </summary>
 		internal void BuyProperty(string propertyId)
 		{
@@ -37,32 +37,24 @@ namespace DraviBex.SharedLogic.Modules
 				throw new System.Exception("Can't find property def with id: " + propertyId);
 			}
 
-			if(def.PriceIngame <= wallet.Ingame)
-			{
-				wallet.SpendIngame(def.PriceIngame);
-			}
-			else
+			if(def.PriceIngame > wallet.Ingame)
 			{
 				throw new System.Exception("Don't have enough ingame for buy " + propertyId);
 			}
 
-			if(def.PriceReal <= wallet.Real)
-			{
-				wallet.SpendReal(def.PriceReal);
-			}
-			else
+			if(def.PriceReal > wallet.Real)
 			{
 				throw new System.Exception("Don't have enough real for buy " + propertyId);
 			}
 
-			if(def.PriceTower <= wallet.TowerMoney)
-			{
-				wallet.SpendTowerMoney(def.PriceTower);
-			}
-			else
+			if(def.PriceTower > wallet.TowerMoney)
 			{
 				throw new System.Exception("Don't have enough tower money for buy " + propertyId);
 			}
+
+			wallet.SpendIngame(def.PriceIngame);
+			wallet.SpendReal(def.PriceReal);
+			wallet.SpendTowerMoney(def.PriceTower);
 
 			SetPropertyAsOwned(propertyId);
 

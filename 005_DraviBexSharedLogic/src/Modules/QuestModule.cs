@@ -271,24 +271,26 @@ namespace DraviBex.SharedLogic.Modules
 					case QuestType.WinNPvpBattles:
 						if (cmd.Result == EloRatingGameResult.Win)
 						{
-							// The flag is overwritten, not or-ed, so a later quest that does not
-							// progress can leave it as set by an earlier one, and a reset quest
-							// can clear it.
+							// An increment always reports progress, so it may overwrite the flag;
+							// a reset reports it only when it cleared a count and is or-ed in, so
+							// it never clears an earlier quest's progress.
 							atLeastOneQuestProgressed = IncrementCompletedCounter(questStates[i], q, time);
 						}
 						break;
 
 					case QuestType.FacebookPvpFriendWinNTimes:
-						if (cmd.CurrentLevel == FacebookPvpFriendLevel)
+						if (cmd.Result == EloRatingGameResult.Win && cmd.CurrentLevel == FacebookPvpFriendLevel)
 						{
 							atLeastOneQuestProgressed = IncrementCompletedCounter(questStates[i], q, time);
 						}
 						break;
 
 					case QuestType.FacebookPvpFriendWinNTimesStraight:
-						if (cmd.Result == EloRatingGameResult.Win && cmd.CurrentLevel == FacebookPvpFriendLevel)
+						if (cmd.CurrentLevel == FacebookPvpFriendLevel)
 						{
-							atLeastOneQuestProgressed = IncrementCompletedCounter(questStates[i], q, time);
+							atLeastOneQuestProgressed |= (cmd.Result == EloRatingGameResult.Win)
+								? IncrementCompletedCounter(questStates[i], q, time)
+								: ResetCompletedCounter(questStates[i]);
 						}
 						break;
 
@@ -317,7 +319,7 @@ namespace DraviBex.SharedLogic.Modules
 						break;
 
 					case QuestType.FiveWinInRows:
-						atLeastOneQuestProgressed = (cmd.Result == EloRatingGameResult.Win)
+						atLeastOneQuestProgressed |= (cmd.Result == EloRatingGameResult.Win)
 							? IncrementCompletedCounter(questStates[i], q, time)
 							: ResetCompletedCounter(questStates[i]);
 						break;
@@ -684,9 +686,9 @@ namespace DraviBex.SharedLogic.Modules
 
 		internal void CheckClubFriendsCount(int friendCount, DateTime dateTime)
 		{
-			// Counts one step per call while the new friend count is above progress and not above
-			// Amount; with Completed 2 and 5 friends it moves only to 3.
-			IncrementCompletedCounter((def, state) => def.QuestType == QuestType.FriendCountInClub && friendCount <= def.Amount && friendCount > state.Completed, dateTime);
+			// Counts one step per call while the new friend count is above progress and progress is
+			// below Amount; with Completed 2 and 5 friends it moves only to 3.
+			IncrementCompletedCounter((def, state) => def.QuestType == QuestType.FriendCountInClub && state.Completed < def.Amount && friendCount > state.Completed, dateTime);
 		}
 
 		internal void CheckQuestUseFocus(int countOfUseFocus, DateTime commandTimeStamp)

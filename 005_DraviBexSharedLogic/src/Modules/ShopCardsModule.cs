@@ -181,6 +181,7 @@ namespace DraviBex.SharedLogic.Modules {
                         // 0..100 inclusive, so values 0..20 give a rare: 21 of 101 outcomes.
                         var rarity = _sharedLogicCore.Context.Random.RandomInt(0, 101) <= RareFreeSlotChance ? CardRarity.Rare : CardRarity.Common;
                         var cardSlotState = GenerateItemCardState(rarity, existsIds, true);
+                        existsIds.Add(cardSlotState.Id);
                         var cardSlotItem = new CardSlotItem(){ItemCardState = cardSlotState, SlotIndex = i};
                         SetCardSlot(cardSlotItem); 
                         if (rarity == CardRarity.Rare) {
