@@ -206,7 +206,9 @@ namespace BRITEVEX.Core.Unity
     
         private void CheckInit()
         {
+#if !USE_SM_PROFILER
             throw new Exception("Profiler disabled but something trying to access it!");
+#endif
         }
     
         protected override void DeInit()
@@ -273,7 +275,7 @@ namespace BRITEVEX.Core.Unity
             var path = Application.persistentDataPath;
             // UTC time to the second, so dumps in different seconds go to separate files.
             path = Path.Combine(path, "profiler_dump_" + DateTime.UtcNow.ToString("yyyy-MM-dd HH.mm.ss") + ".txt");
-            using (var stream = File.OpenWrite(path))
+            using (var stream = File.Create(path))
             {
                 using (var sw = new StreamWriter(stream))
                 {
