@@ -158,11 +158,11 @@ namespace Fencing
             }
 
             _focusGainSpeed = 0f;
-            // These defaults stay in place when customization lookup returns null, so focus never
-            // grows in that case.
+            // These defaults stay in place when customization lookup returns null or nothing, so
+            // focus never grows in that case.
             _focusThreshold = MAX_FOCUS;
 
-            if (customizationDefs == null)
+            if (customizationDefs == null || customizationDefs.Length == 0)
             {
                 return;
             }
