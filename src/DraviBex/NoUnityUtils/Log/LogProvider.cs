@@ -18,8 +18,8 @@ namespace DraviBex.NoUnityUtils.Log
         /// </summary>
         public static void OnEventLog(string message) => EventLog?.Invoke(message);
         
-        private static void OnEventLogWarning(string obj) => EventLogWarning?.Invoke(obj);
+        private static void OnEventLogWarning(string message) => EventLogWarning?.Invoke(message);
 
-        private static void OnEventLogError(string obj) => EventLogError?.Invoke(obj);
+        private static void OnEventLogError(string message) => EventLogError?.Invoke(message);
     }
 }
