@@ -3,8 +3,7 @@ using System.ComponentModel;
 
 namespace S {
     /// <summary>
-    /// The class name differs from its file name. Serialization uses the contract Name
-    /// "LooseStatistics".
+    /// Serialization uses the contract Name "LooseStatistics".
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name = @"LooseStatistics")]
     public class LooseStatistics : global::ProtoBuf.IExtensible {
