@@ -37,7 +37,7 @@ namespace DraviBex.SharedLogic.Utils
             // A victory moves to TotalWins + 2 clamped to 1..12, so 0 wins gives 2 and 11 wins
             // gives 12; any other result restarts at 1.
             result.NextLevel = roundResult == EloRatingGameResult.Win ? 
-                LordaraMathf.Clamp(sharedLogicCore.Context.MkTowerModule.CurrentTowerState.TotalWins+2,1,12) : 1;
+                LordaraMathf.Clamp(sharedLogicCore.Context.MkTowerModule.CurrentTowerState.TotalWins+2,1,ConstantSettings.MaxTowerLevel) : 1;
             
             result.LevelMultiplier = stepModificatorByMoney;
             result.Result = roundResult;
