@@ -80,7 +80,7 @@ namespace Tests.Commands
             Apply(new Command { CommandSetStyle = new CommandSetStyle { StyleId = "french" } });
 
             Assert.Equal("french", Context.StyleModule.CurrentStyleId);
-            Assert.Equal(StyleSchoolType.Light, Core.Defs.StylesByGroupId[State.CurrentStyleId].SchoolGroupId);
+            Assert.Equal(StyleSchoolType.Light, Core.Defs.StylesById[State.CurrentStyleId].SchoolGroupId);
         }
 
         [Fact]

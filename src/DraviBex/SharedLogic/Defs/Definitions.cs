@@ -48,7 +48,7 @@ namespace DraviBex.SharedLogic.Defs
         public List<WipeCompensationDef> WipeCompensationDefs = new List<WipeCompensationDef>();
         public List<WipeCompensationPropertyDef> WipeCompensationPropertyDefs = new List<WipeCompensationPropertyDef>();
 
-        public Dictionary<string, StyleDef> StylesByGroupId;
+        public Dictionary<string, StyleDef> StylesById;
         public Dictionary<string, CampaignLevelDef> LevelDefsById;
         public Dictionary<string, List<MessageEventDef>> MessageEventsByTriggerId;
         public Dictionary<string, QuestDef> QuestsById;
@@ -64,7 +64,7 @@ namespace DraviBex.SharedLogic.Defs
         /// </summary>
         public void PopulateOptimizedCollections()
         {
-            StylesByGroupId = Styles.ToDictionary(x => x.Id);
+            StylesById = Styles.ToDictionary(x => x.Id);
             LevelDefsById = LevelDefs.ToDictionary(x => x.Id);
             MessageEventsByTriggerId = MessageEvents.GroupBy(x => x.TriggerId).ToDictionary(x => x.Key, x => x.ToList());
             QuestsById = Quests.ToDictionary(x => x.Id);

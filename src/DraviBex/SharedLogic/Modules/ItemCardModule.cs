@@ -225,10 +225,10 @@ namespace DraviBex.SharedLogic.Modules
         {
             // Returns null when the current style has no def, so callers of CardEffects must
             // handle null.
-            if (!_sharedLogicCore.Defs.StylesByGroupId.ContainsKey(_sharedLogicCore.Context.StyleModule.CurrentStyleId))
+            if (!_sharedLogicCore.Defs.StylesById.ContainsKey(_sharedLogicCore.Context.StyleModule.CurrentStyleId))
                 return null;
 
-            var schoolType = _sharedLogicCore.Defs.StylesByGroupId[_sharedLogicCore.Context.StyleModule.CurrentStyleId].SchoolGroupId;
+            var schoolType = _sharedLogicCore.Defs.StylesById[_sharedLogicCore.Context.StyleModule.CurrentStyleId].SchoolGroupId;
             var container = _sharedLogicCore.Context.CardEffectsModule.CardsEffectsFactory.GetContainer(EquippedCards, schoolType);
             OnPlayerEffectsUpdated(container);
             
