@@ -19,7 +19,7 @@ namespace DraviBex.SharedLogic.Factories
         int _legendaryCardsCount;
         SchoolBonuses _schoolBonuses;
         SharedLogicCore _sharedLogicCore;
-        List<string> _groupIds;
+        List<string> _setItemsIds;
 
         public CardsEffectsContainerFactory(SharedLogicCore sharedLogicCore, CardEffectsModule cardEffectsModule)
         {
@@ -38,7 +38,7 @@ namespace DraviBex.SharedLogic.Factories
                 itemCards.Add( new ItemCard(_sharedLogicCore, cardState.Id, cardState.Quantity));
             }
             // A null result means no set is completed, which sets IsSetCompleted false.
-            _groupIds = _sharedLogicCore.Context.CardEffectsModule.IsSetCompleted(itemCards);
+            _setItemsIds = _sharedLogicCore.Context.CardEffectsModule.IsSetCompleted(itemCards);
            
             if (schoolType != StyleSchoolType.Default &&!isSponsoredEvent)
             {
@@ -74,8 +74,8 @@ namespace DraviBex.SharedLogic.Factories
                 Protection = _protection,
                 Power = _power,
                 LegendaryCardsCount = _legendaryCardsCount,
-                IsSetCompleted = _groupIds == null ? false : true,
-                SetItemsIds = _groupIds,
+                IsSetCompleted = _setItemsIds == null ? false : true,
+                SetItemsIds = _setItemsIds,
                 SchoolBonuses = _schoolBonuses
             };
             container.RoundValues();
