@@ -17,8 +17,7 @@ namespace DraviBex.SharedLogic.Utils
             get
             {
                 TValue value;
-                bool success = TryGetValue(key, out value);
-                if (success)
+                if (TryGetValue(key, out value))
                 {
                     return value;
                 }
