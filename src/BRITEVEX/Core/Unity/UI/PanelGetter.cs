@@ -33,10 +33,10 @@ namespace BRITEVEX.Core.Unity.UI
 		
 		private void LoadPanelSync(Camera c)
 		{
-			var panelObject = Resources.Load<GameObject>(m_desc.PanelPath) as GameObject;
+			var panelObject = Resources.Load<GameObject>(m_desc.PanelPath);
 			panelObject = Object.Instantiate(panelObject) as GameObject;
 			panelObject.transform.parent = m_parent;
-			m_panel = panelObject.GetComponent<Panel>() as Panel;
+			m_panel = panelObject.GetComponent<Panel>();
 			m_panel.InitSync(c);
 
 			// Runs on every load, so each load pays for an asset sweep and a full collection.
@@ -74,7 +74,7 @@ namespace BRITEVEX.Core.Unity.UI
 					yield return loadPanelOperation;
 					var panelObject = Object.Instantiate(loadPanelOperation.asset) as GameObject;
 					panelObject.transform.parent = m_parent;
-					m_panel = panelObject.GetComponent<Panel>() as Panel;
+					m_panel = panelObject.GetComponent<Panel>();
 					var initPanelOperation = m_panel.InitAsync(c);
 					while(initPanelOperation.MoveNext())
 						yield return null;
