@@ -169,7 +169,7 @@ namespace BRITEVEX.Core.Unity.UI
 
 					if(m_nextMBPanel != null)
 					{
-						SetSettingsAndShowPanel(m_nextMBPanel, m_nextMBSettings, (System.Action<MessageBoardButtonType>)m_nextMBCallback, m_nextMsgArgs);
+						SetSettingsAndShowPanel(m_nextMBPanel, m_nextMBSettings, m_nextMBCallback, m_nextMsgArgs);
 
 						m_nextMBPanel = null;
 						m_nextMBSettings = null;

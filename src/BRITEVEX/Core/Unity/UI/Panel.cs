@@ -79,7 +79,7 @@ namespace BRITEVEX.Core.Unity.UI
 
 		public static CallbackWaiter Create(Action callback, Action onCallback)
 		{
-			return new CallbackWaiter(new ActionNative(callback), (Action)new ActionNative(onCallback));
+			return new CallbackWaiter(new ActionNative(callback), new ActionNative(onCallback));
 		}
 
 		public IEnumerator				Wait()
