@@ -179,8 +179,7 @@ namespace BRITEVEX.Analytics.Client
 		{
 			// Mutex can't contains beckslashs, nor slashes on Unix.
 			var mutexLockName = (CrashFolder + CrashPrefix + CrashExtention).Replace('\\', '_').Replace('/', '_');
-			var mutex = new SafeMutex(mutexLockName);
-			return mutex;
+			return new SafeMutex(mutexLockName);
 		}
 
 		protected string CurrentTime

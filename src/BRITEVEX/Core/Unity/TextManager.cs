@@ -141,9 +141,7 @@ namespace BRITEVEX.Core.Unity {
         private void LoadXML(string xmlContent) {
             TextManagerUtils.ParseXML(xmlContent, m_textTable);
 
-            bool isValid = IsLocalizationValid(xmlContent);
-
-            if (!isValid) {
+            if (!IsLocalizationValid(xmlContent)) {
                 Assert.Throw("Localization is not valid! Maybe, somebody change localization file manually! Ask your lead programmer.");
                 m_textTable.Clear();
             }
