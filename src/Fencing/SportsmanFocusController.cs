@@ -205,9 +205,7 @@ namespace Fencing
             
             // Returns only pieces matching the player's gender, so the result may hold fewer than
             // three items.
-            var customizationDefs = _sharedLogic.Defs.CustomizationDefs.Where(x => (x.Id == headId || x.Id == bodyId || x.Id == legsId) && x.Gender == gender).ToArray();
-
-            return customizationDefs;
+            return _sharedLogic.Defs.CustomizationDefs.Where(x => (x.Id == headId || x.Id == bodyId || x.Id == legsId) && x.Gender == gender).ToArray();
         }
 
         private CustomizationDef[] GetLevelCustomizationIds()
