@@ -150,11 +150,11 @@ namespace Fencing
             
             if (string.IsNullOrEmpty(_gameMediator.CurrentLevel.Def.PlrCustomization))
             {
-                customizationDefs = GetRealCustomizationIds();                
+                customizationDefs = GetRealCustomizationDefs();                
             }
             else
             {
-                customizationDefs = GetLevelCustomizationIds();
+                customizationDefs = GetLevelCustomizationDefs();
             }
 
             _focusGainSpeed = 0f;
@@ -195,7 +195,7 @@ namespace Fencing
             _focusThreshold -= weaponDef.FocusThresholdBonus;
         }
 
-        private CustomizationDef[] GetRealCustomizationIds()
+        private CustomizationDef[] GetRealCustomizationDefs()
         {
             var headId = _sharedLogic.Context.CustomizationModule.CustomizationByPart(CustomizationPart.Head);
             var bodyId = _sharedLogic.Context.CustomizationModule.CustomizationByPart(CustomizationPart.Body);
@@ -208,7 +208,7 @@ namespace Fencing
             return _sharedLogic.Defs.CustomizationDefs.Where(x => (x.Id == headId || x.Id == bodyId || x.Id == legsId) && x.Gender == gender).ToArray();
         }
 
-        private CustomizationDef[] GetLevelCustomizationIds()
+        private CustomizationDef[] GetLevelCustomizationDefs()
         {
             var customizationId = _gameMediator.CurrentLevel.Def.PlrCustomization;
 
