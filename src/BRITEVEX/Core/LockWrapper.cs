@@ -66,7 +66,7 @@ namespace BRITEVEX.Core
             try
             {
                 // A timeout of -1 waits without limit.
-                entered = Monitor.TryEnter(monitor, -1);
+                entered = Monitor.TryEnter(monitor, Timeout.Infinite);
             }
             catch (ThreadAbortException e)
             {
