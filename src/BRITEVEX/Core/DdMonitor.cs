@@ -231,9 +231,7 @@ namespace BRITEVEX.Core
 
             // In single-thread mode the monitor is never taken. Exit skips the release the same
             // way, so Enter and Exit calls stay paired.
-            var canCopyLock = Settings.IsMultithreadMode;
-
-            if (!canCopyLock)
+            if (!Settings.IsMultithreadMode)
             {
                 return true;
             }
@@ -329,9 +327,7 @@ namespace BRITEVEX.Core
                 throw new ArgumentNullException("monitor");
             }
 
-            var canCopyLock = Settings.IsMultithreadMode;
-
-            if (!canCopyLock)
+            if (!Settings.IsMultithreadMode)
             {
                 return;
             }
@@ -408,9 +404,7 @@ namespace BRITEVEX.Core
         /// </summary>
         public static bool IsLockedByCurrentThread(object monitor)
         {
-            var isMultithreadMode = Settings.IsMultithreadMode;
-
-            if (!isMultithreadMode)
+            if (!Settings.IsMultithreadMode)
             {
                 return true;
             }
@@ -528,9 +522,8 @@ namespace BRITEVEX.Core
             {
                 deadlockDescription.AppendFormat(Environment.NewLine + "Thread {0} try to lock {1}, that already locked by another thread at:" + StringUtils.WrapStackTrace("{2}") + "Thread {3} holding object ",
                     item.Thread.ManagedThreadId, StringUtils.ObjectToString(item.MonitorState.MonitorObject), item.MonitorState.WhereLocked, item.Thread.ManagedThreadId);
-                var queueItem = item;
                 var arrangedLikeCycle = false;
-                foreach (var ms in locksHeldByThreads[queueItem.Thread])
+                foreach (var ms in locksHeldByThreads[item.Thread])
                 {
                     if (arrangedLikeCycle)
                     {
