@@ -16,12 +16,10 @@ namespace BRITEVEX.Core {
 			LogType enabledLayerLogTypes;
 
 			if(EnabledLayers.TryGetValue(layer, out enabledLayerLogTypes)) {
-				var enabled = enabledLayerLogTypes.HasFlag(logType);
-				return !enabled;
+				return !enabledLayerLogTypes.HasFlag(logType);
 			}
 			else {
-				var enabled = EnabledLogTypes.HasFlag(logType);
-				return !enabled;
+				return !EnabledLogTypes.HasFlag(logType);
 			}
 		}
 		public SMDictionary<string, LogType> EnabledLayers { get; set; }

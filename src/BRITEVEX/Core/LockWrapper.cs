@@ -61,12 +61,11 @@ namespace BRITEVEX.Core
         public static IDisposable Lock(System.Object obj, string errorDesc)
         {
             bool entered;
-            var monitor = obj;
 
             try
             {
                 // A timeout of -1 waits without limit.
-                entered = Monitor.TryEnter(monitor, Timeout.Infinite);
+                entered = Monitor.TryEnter(obj, Timeout.Infinite);
             }
             catch (ThreadAbortException e)
             {
@@ -83,9 +82,7 @@ namespace BRITEVEX.Core
                 throw new SynchronizationLockException(errorDesc + " (2).");
             }
 
-            var cookie = new Cookie(monitor, errorDesc);
-
-            return cookie;
+            return new Cookie(obj, errorDesc);
         }
     }
 }

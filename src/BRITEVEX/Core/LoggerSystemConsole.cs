@@ -13,8 +13,7 @@ namespace BRITEVEX.Core {
 			EnableStackTrace = enableStackTrace;
 		}
 		public void Log(LogType logType, string layer, object message) {
-			var time = DateTime.Now;
-			string prefix = time.ToString("T") + ". ";
+			string prefix = DateTime.Now.ToString("T") + ". ";
 			if(!string.IsNullOrEmpty(layer))
 				prefix += "[" + layer + "] ";
 			if(logType != LogType.Info)
