@@ -101,8 +101,7 @@ namespace System
 		/// </summary>
 		public static PropertyInfo[] GetProperties(this Type _this, object bindFlags)
 		{
-			BindingFlags flags = (BindingFlags)bindFlags;
-			return _this.GetProperties(flags);
+			return _this.GetProperties((BindingFlags)bindFlags);
 		}
 
 		public static PropertyInfo GetProperty(this Type _this, string propertyName)
@@ -113,8 +112,7 @@ namespace System
 
 		public static PropertyInfo GetProperty(this Type _this, string propertyName, object bindFlags)
 		{
-			BindingFlags flags = (BindingFlags)bindFlags;
-			return _this.GetProperty(propertyName, flags);
+			return _this.GetProperty(propertyName, (BindingFlags)bindFlags);
 		}
 
 		public static FieldInfo[] GetFields(this Type _this)
@@ -124,8 +122,7 @@ namespace System
 
 		public static FieldInfo[] GetFields(this Type _this, object bindFlags)
 		{
-			BindingFlags flags = (BindingFlags)bindFlags;
-			return _this.GetFields(flags);
+			return _this.GetFields((BindingFlags)bindFlags);
 		}
 
 		public static FieldInfo GetField(this Type _this, string fieldName)
@@ -140,20 +137,17 @@ namespace System
 
 		public static MethodInfo GetMethod(this Type _this, string methodName, object bindFlags)
 		{
-			BindingFlags flags = (BindingFlags)bindFlags;
-			return _this.GetMethod(methodName, flags);
+			return _this.GetMethod(methodName, (BindingFlags)bindFlags);
 		}
 
 		public static EventInfo GetEvent(this Type _this, string eventName, object bindFlags)
 		{
-			BindingFlags flags = (BindingFlags)bindFlags;
-			return _this.GetEvent(eventName, flags);
+			return _this.GetEvent(eventName, (BindingFlags)bindFlags);
 		}
 
 		public static MemberInfo[] GetMembers(this Type _this, object bindFlags)
 		{
-			BindingFlags flags = (BindingFlags)bindFlags;
-			return _this.GetMembers(flags);
+			return _this.GetMembers((BindingFlags)bindFlags);
 		}
 	}
 }
