@@ -522,10 +522,10 @@ namespace BRITEVEX.Core
             {
                 deadlockDescription.AppendFormat(Environment.NewLine + "Thread {0} try to lock {1}, that already locked by another thread at:" + StringUtils.WrapStackTrace("{2}") + "Thread {3} holding object ",
                     item.Thread.ManagedThreadId, StringUtils.ObjectToString(item.MonitorState.MonitorObject), item.MonitorState.WhereLocked, item.Thread.ManagedThreadId);
-                var arrangedLikeCycle = false;
+                var needsSeparator = false;
                 foreach (var ms in locksHeldByThreads[item.Thread])
                 {
-                    if (arrangedLikeCycle)
+                    if (needsSeparator)
                     {
                         deadlockDescription.Append(", ");
                     }
@@ -535,7 +535,7 @@ namespace BRITEVEX.Core
                             StringUtils.ObjectToString(ms.MonitorObject),
                             ms.WhereLocked
                         );
-                    arrangedLikeCycle = true;
+                    needsSeparator = true;
                 }
                 deadlockDescription.AppendLine();
             }
