@@ -47,12 +47,12 @@ namespace BRITEVEX.Core
                 if (messageInfo != null)
                 {
                     messageInfo.Count += 1;
-                    var time1 = time.Subtract(messageInfo.FirstTime);
+                    var elapsed = time.Subtract(messageInfo.FirstTime);
                     // Too soon: the count grows but nothing is logged.
-                    if (time1.TotalSeconds < m_maxSeconds) { return; }
+                    if (elapsed.TotalSeconds < m_maxSeconds) { return; }
                     // For example, 5 repeats over 12.3 s give "[5 in 12.300s]: msg". A single
                     // occurrence is logged without the prefix.
-                    if (messageInfo.Count > 1) { message = String.Format("[{0} in {1:F3}s]: {2}", messageInfo.Count, time1.TotalSeconds, message); }
+                    if (messageInfo.Count > 1) { message = String.Format("[{0} in {1:F3}s]: {2}", messageInfo.Count, elapsed.TotalSeconds, message); }
 
                     messageInfo.Count = 0;
                     messageInfo.FirstTime = time;
