@@ -200,9 +200,9 @@ namespace BRITEVEX.Core {
 
 		public static void WriteObject(this BinaryWriter _this, object obj, bool canBeNull = false) {
 			if(canBeNull) {
-				bool isVOid = obj != null;
-				_this.Write(isVOid);
-				if(!isVOid) return;
+				bool hasValue = obj != null;
+				_this.Write(hasValue);
+				if(!hasValue) return;
 			} else {
 				if(obj == null) {
 					throw new ArgumentNullException("obj");
