@@ -354,14 +354,14 @@ namespace BRITEVEX.Core
                     int countString = binaryReader.ReadInt32();
                     for (int i = 0; i < countString; i++)
                     {
-                        int keyLength1 = binaryReader.ReadInt32();
-                        byte[] keyBytes1 = binaryReader.ReadBytes(keyLength1);
-                        string keyString1 = GetString(keyBytes1);
+                        int keyLength = binaryReader.ReadInt32();
+                        byte[] keyBytes = binaryReader.ReadBytes(keyLength);
+                        string keyString = GetString(keyBytes);
 
-                        int keyLength2 = binaryReader.ReadInt32();
-                        byte[] keyBytes2 = binaryReader.ReadBytes(keyLength2);
-                        string keyString2 = GetString(keyBytes2);
-                        m_keyString.Add(keyString1, keyString2);
+                        int valueLength = binaryReader.ReadInt32();
+                        byte[] valueBytes = binaryReader.ReadBytes(valueLength);
+                        string valueString = GetString(valueBytes);
+                        m_keyString.Add(keyString, valueString);
                     }
 
                     // Bools
@@ -373,8 +373,8 @@ namespace BRITEVEX.Core
                         string keyString = GetString(keyBytes);
 
                         // One byte matches the size BitConverter.GetBytes(bool) writes.
-                        var valueIntBytes = binaryReader.ReadBytes(1);
-                        bool valueBool = BitConverter.ToBoolean(valueIntBytes, 0);
+                        var valueBoolBytes = binaryReader.ReadBytes(1);
+                        bool valueBool = BitConverter.ToBoolean(valueBoolBytes, 0);
                         m_keyBool.Add(keyString, valueBool);
                     }
                 }
