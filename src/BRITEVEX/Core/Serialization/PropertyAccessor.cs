@@ -13,9 +13,9 @@ namespace BRITEVEX.Core.Serialization
         private PropertyInfo m_pi;
         private string m_name;
 
-        public PropertyAccessor(PropertyInfo fi, string name)
+        public PropertyAccessor(PropertyInfo pi, string name)
         {
-            m_pi = fi;
+            m_pi = pi;
             m_name = name;
         }
 
