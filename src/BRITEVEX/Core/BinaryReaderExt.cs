@@ -321,7 +321,7 @@ namespace BRITEVEX.Core {
 					}
 				}
 
-				obj = BinaryFormatter.Deserialize(_this.BaseStream) as object;
+				obj = BinaryFormatter.Deserialize(_this.BaseStream);
 			} catch(Exception ex) {
 				Logger.Log("ReadObject failed. Exception: " + ex);
 				return false;

@@ -57,7 +57,7 @@ namespace BRITEVEX.Core.Serialization
 
                 // A member typed as a base class may hold a derived instance, so the plan of the
                 // runtime type is used instead of the declared one.
-                if ((Type)m_type != (Type)obj.GetType())
+                if (m_type != obj.GetType())
                 {
                     SerializationInfo si = Singleton<JsonSerializator>.Instance.GetSerializationInfo(obj.GetType());
                     return si.Serialize(obj);
