@@ -47,8 +47,7 @@ namespace BRITEVEX.Core
                            {
                                var keyAttribute = valueItem.Attributes["key"];
                                if (keyAttribute == null || keyAttribute.Value != key) { continue; }
-                               var value = valueItem.Attributes["value"].InnerText;
-                               return value;
+                               return valueItem.Attributes["value"].InnerText;
                            }
                            return null;
                        }

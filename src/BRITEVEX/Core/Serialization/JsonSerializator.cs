@@ -480,8 +480,7 @@ namespace BRITEVEX.Core.Serialization
                     }
                     // Ticks are always read as UTC, which matches the serializer converting to UTC
                     // before taking Ticks.
-                    DateTime dt = new DateTime(ticks, DateTimeKind.Utc);
-                    return dt;
+                    return new DateTime(ticks, DateTimeKind.Utc);
                 };
                 serializationInfo.m_serializer = (obj) =>
                 {
@@ -587,8 +586,7 @@ namespace BRITEVEX.Core.Serialization
             // The plan is chosen by the runtime type, so a null objSrc throws here.
             SerializationInfo si = GetSerializationInfo(objSrc.GetType());
             object obj = si.Serialize(objSrc);
-            string json = obj.ToJson();
-            return json;
+            return obj.ToJson();
         }
 
         public object Deserialize(object objDest, Stream stream)
