@@ -25,18 +25,18 @@ namespace DraviBex.SharedLogic.Modules
 
 			var package = _sharedLogicCore.Defs.CardPackage.Find(def => def.Id == idPackage);
 
-			var moneyDef = _sharedLogicCore.Context.MoneyModule;
+			var moneyModule = _sharedLogicCore.Context.MoneyModule;
 			// Money types other than Ingame and Real charge nothing, but the drop is still
 			// granted.
 			switch (package.MoneyType)
 			{
 				case MoneyType.Ingame:
-					moneyDef.SpendIngame(package.Price);
-					moneyDef.OnIngameChanged.Invoke();
+					moneyModule.SpendIngame(package.Price);
+					moneyModule.OnIngameChanged.Invoke();
 					break;
 				case MoneyType.Real:
-					moneyDef.SpendReal(package.Price);
-					moneyDef.OnRealChanged.Invoke();
+					moneyModule.SpendReal(package.Price);
+					moneyModule.OnRealChanged.Invoke();
 					break;
 			}
 			_sharedLogicCore.Context.CardDropModule.GetCardFromDrop(package.SetId, package.Image);
