@@ -380,13 +380,13 @@ namespace DraviBex.SharedLogic.Modules
 			// Seeded by the uid, so the same uid always gets the same name and icon.
 			var rand = new System.Random(uid.GetHashCode());
 
-			var name = rand.Next(RandomNames.Length);
-			var icon = rand.Next(RandomIcons.Length);
+			var nameIndex = rand.Next(RandomNames.Length);
+			var iconIndex = rand.Next(RandomIcons.Length);
 
 			return new SocialPlayer
 			{
-				FirstName = RandomNames[name],
-				Icon = RandomIcons[icon],
+				FirstName = RandomNames[nameIndex],
+				Icon = RandomIcons[iconIndex],
 			};
 		}
 	}
