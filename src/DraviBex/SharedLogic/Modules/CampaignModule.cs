@@ -549,9 +549,9 @@ namespace DraviBex.SharedLogic.Modules
                     _sharedLogicCore.Log("Dead loop detected in AddRandomEvent");
                 }
 
-                // Despite the name, this collects same-tier saved states that are not Active,
+                // This collects same-tier saved states that are not Active,
                 // meaning Available or Passed.
-                var sameTierActiveEvents = GetLevelStates(x => x.EventState != S.EventState.Active &&
+                var sameTierNonActiveEvents = GetLevelStates(x => x.EventState != S.EventState.Active &&
                                                                _sharedLogicCore.Defs.LevelDefsById[x.Id].Tier ==
                                                                currentLevelDef.Tier, false);
 
@@ -562,7 +562,7 @@ namespace DraviBex.SharedLogic.Modules
                     .Where(x =>
                         x.CampaignSection == S.CampaignSection.Tier &&
                         x.EventType != currentLevelDef.EventType &&
-                        !sameTierActiveEvents
+                        !sameTierNonActiveEvents
                             .Any(e =>
                             {
                                 var def = currentTierDefs
@@ -942,17 +942,17 @@ namespace DraviBex.SharedLogic.Modules
 
             if (nextLevelDef.CampaignSection == S.CampaignSection.Tier)
             {
-                var sameTierActiveEvents = GetLevelStates(
+                var sameTierNonActiveEvents = GetLevelStates(
                     x => x.EventState != S.EventState.Active &&
                          _sharedLogicCore.Defs.LevelDefsById[x.Id].Tier == nextLevelDef.Tier,
                     false
                 );
 
                 int randomRangeIndex =
-                    _sharedLogicCore.Context.Random.RandomInt(0, sameTierActiveEvents.Count);
+                    _sharedLogicCore.Context.Random.RandomInt(0, sameTierNonActiveEvents.Count);
                 // The replaced event is picked at random among same-tier non-Active states. An
                 // empty list leaves nothing to index.
-                var idEventToReplace = sameTierActiveEvents[randomRangeIndex].Id;
+                var idEventToReplace = sameTierNonActiveEvents[randomRangeIndex].Id;
 
                 var stateEventToReplace = _sharedLogicCore.State.Levels.Find(x => x.Id == idEventToReplace);
                 // The index is captured before the move, so the unblocked level takes the replaced
