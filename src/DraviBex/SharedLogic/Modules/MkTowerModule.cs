@@ -377,19 +377,19 @@ namespace DraviBex.SharedLogic.Modules
 		private List<string> EventsByMode(MkTowerMode towerMode)
 		{
 			var list = new List<string>();
-			foreach (var event1 in _events[towerMode])
+			foreach (var eventId in _events[towerMode])
 			{
-				list.Add(event1);
+				list.Add(eventId);
 			}
 			return list;
 		}
 
-		private List<string> CalculateElevatorEvents(int currentlevel)
+		private List<string> CalculateElevatorEvents(int firstEventIndex)
 		{
 			var list = new List<string>();
 
 			// Throws if the level reaches past the end of the mode's event list.
-			for (int i = currentlevel; i < (currentlevel + _constantSettings.ContestsInTowerLevel); i++)
+			for (int i = firstEventIndex; i < (firstEventIndex + _constantSettings.ContestsInTowerLevel); i++)
 			{
 				list.Add(_eventsCurrentMode[i]);
 			}
