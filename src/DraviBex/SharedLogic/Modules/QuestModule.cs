@@ -172,11 +172,11 @@ namespace DraviBex.SharedLogic.Modules
 			for (int i = 0; i < _sharedLogicCore.State.QuestState.Count; i++)
 			{
 				var questState = _sharedLogicCore.State.QuestState[i];
-				var def1 = _sharedLogicCore.Defs.QuestsById[questState.Id];
-				if (def1.QuestType == QuestType.CollectSetEquip)
+				var questDef = _sharedLogicCore.Defs.QuestsById[questState.Id];
+				if (questDef.QuestType == QuestType.CollectSetEquip)
 				{
 					_sharedLogicCore.Log($"Inc QuestType.CollectSet {equipped.Id} {questState.Id}");
-					IncrementCompletedCounter(questState, def1, time);
+					IncrementCompletedCounter(questState, questDef, time);
 				}
 			}
 		}
@@ -346,10 +346,10 @@ namespace DraviBex.SharedLogic.Modules
 						if (cmd.Result == EloRatingGameResult.Win)
 						{
 							var state = _sharedLogicCore.Context.CampaignModule.GetLevelState(cmd.CurrentLevel);
-							var def1 = _sharedLogicCore.Defs.LevelDefsById[cmd.CurrentLevel];
+							var levelDef = _sharedLogicCore.Defs.LevelDefsById[cmd.CurrentLevel];
 							// PassedCounter of 1 means this win is the first pass of a campaign
 							// level.
-							if (def1.IsCampaign && state.PassedCounter == 1)
+							if (levelDef.IsCampaign && state.PassedCounter == 1)
 							{
 								atLeastOneQuestProgressed = IncrementCompletedCounter(questStates[i], q, time);
 							}
@@ -543,14 +543,14 @@ namespace DraviBex.SharedLogic.Modules
 
 			if (questRevenue != null)
 			{
-				var questState2 = _sharedLogicCore.State.QuestState.FirstOrDefault(x => x.Id == questRevenue.QuestId);
-				if (questState2 != null)
+				var nextQuestState = _sharedLogicCore.State.QuestState.FirstOrDefault(x => x.Id == questRevenue.QuestId);
+				if (nextQuestState != null)
 				{
 					// The follow-up quest takes the surplus over Amount; with Completed 7 and
 					// Amount 5 it starts at 2, and it is checked against its own def.
-					questState2.Completed = questState.Completed - questDef.Amount;
-					OnQuestCompletedIncrement(questState2.Id, questState2.Completed);
-					CheckCompletion(dateTime, questState2, _sharedLogicCore.Defs.QuestsById[questState2.Id]);
+					nextQuestState.Completed = questState.Completed - questDef.Amount;
+					OnQuestCompletedIncrement(nextQuestState.Id, nextQuestState.Completed);
+					CheckCompletion(dateTime, nextQuestState, _sharedLogicCore.Defs.QuestsById[nextQuestState.Id]);
 				}
 
 				// The claimed quest is removed only when its revenue chains to another quest.
@@ -560,8 +560,8 @@ namespace DraviBex.SharedLogic.Modules
 
 		private void RemoveQuest(string questId)
 		{
-			var value = _sharedLogicCore.State.QuestState.FirstOrDefault(x => x.Id == questId);
-			_sharedLogicCore.State.QuestState.Remove(value);
+			var questState = _sharedLogicCore.State.QuestState.FirstOrDefault(x => x.Id == questId);
+			_sharedLogicCore.State.QuestState.Remove(questState);
 		}
 
 		internal void ReplaceQuestOnNewRandom(string questId, DateTime time)
@@ -570,8 +570,8 @@ namespace DraviBex.SharedLogic.Modules
 				.Where(x => x.QuestClass == QuestClass.PutOrchestrator && _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id))
 				.ToArray();
 
-			var def = _sharedLogicCore.State.QuestState.FirstOrDefault(x => x.Id == questId);
-			var index = _sharedLogicCore.State.QuestState.IndexOf(def);
+			var questState = _sharedLogicCore.State.QuestState.FirstOrDefault(x => x.Id == questId);
+			var index = _sharedLogicCore.State.QuestState.IndexOf(questState);
 			// Removing before the draw keeps the same index for the new contract, so its slot in
 			// the list stays put.
 			_sharedLogicCore.State.QuestState.RemoveAt(index);
