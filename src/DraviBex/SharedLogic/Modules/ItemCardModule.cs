@@ -123,8 +123,8 @@ namespace DraviBex.SharedLogic.Modules
 
             OnGetNewCard();
             // If the card is equipped, it is re-equipped so listeners see the new quantity.
-            var equippedCard = EquippedCards.Exists(state => state.Id == id);
-            if (equippedCard)
+            var isEquipped = EquippedCards.Exists(state => state.Id == id);
+            if (isEquipped)
             {
                 EquipCard(GetCardStateById(id));
             }
