@@ -198,10 +198,10 @@ namespace DraviBex.SharedLogic.Modules
 
             // One empty slot is covered by the time to the next token; each remaining slot needs a
             // full period. Tokens already restored by time are not empty.
-            var emptyEnergyops = LordaraMathf.Max(MaxEnergy - Amount(time) - 1, 0);
-            var secondsOfPartiallyFilled = emptyEnergyops*OnePointRefillDuration.TotalMilliseconds;
+            var emptyEnergySlots = LordaraMathf.Max(MaxEnergy - Amount(time) - 1, 0);
+            var millisecondsOfPartiallyFilled = emptyEnergySlots*OnePointRefillDuration.TotalMilliseconds;
 
-            return SpanToNextRefill(time) + TimeSpan.FromMilliseconds(secondsOfPartiallyFilled);
+            return SpanToNextRefill(time) + TimeSpan.FromMilliseconds(millisecondsOfPartiallyFilled);
         }
 
         public int Amount(DateTime time)
