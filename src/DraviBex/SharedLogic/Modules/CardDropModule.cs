@@ -206,20 +206,20 @@ public class CardDropModule
         
         for (var i = 0; i < _sharedLogicCore.Defs.ItemCards.Count; i++)
         {
-            var x = _sharedLogicCore.Defs.ItemCards[i];
-            if (x.Rarity != rarity || !x.AllowDrop || x.Type != equipmentType)
+            var itemCardDef = _sharedLogicCore.Defs.ItemCards[i];
+            if (itemCardDef.Rarity != rarity || !itemCardDef.AllowDrop || itemCardDef.Type != equipmentType)
             {
                 continue;
             }
             
             // Items already handed out in this drop are skipped, so one pack never repeats an item
             // card; if every candidate is taken the slot yields no card.
-            if (droppedItems.Contains(x))
+            if (droppedItems.Contains(itemCardDef))
             {
                 continue;
             }
             
-            _availableCardDrops.Add(x);
+            _availableCardDrops.Add(itemCardDef);
         }
 
         // An empty candidate list makes the slot give nothing instead of failing; GetCardFromDrop
