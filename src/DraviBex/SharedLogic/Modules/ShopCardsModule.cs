@@ -95,7 +95,7 @@ namespace DraviBex.SharedLogic.Modules {
         /// </summary>
         public void RefreshShopFull(long timestamp, bool isRefreshUsingHard = false) {
             var currentTier = _sharedLogicCore.Context.CampaignModule.GetCurrentTier();
-            int skipIndex = 0;
+            int lastEmptiedIndex = 0;
             for (int i = 0; i < ShopCardState.Slots.Count; i++) {
                 if (IsSlotAvailable(i, currentTier)) {
                     if (SlotDefs[i].IsFreeSlot && isRefreshUsingHard) {
@@ -104,15 +104,15 @@ namespace DraviBex.SharedLogic.Modules {
                     ShopCardState.Slots[i].State = ShopCardSlotState.Empty;
                      // Ends as the last emptied slot index; its def alone sets the rarity targets
                      // for the whole shop. If none was emptied it stays 0.
-                     skipIndex = i;
+                     lastEmptiedIndex = i;
                 }
             }
 
             // Max bounds are exclusive: MinLegendary 1, MaxLegendary 3 gives 1 or 2.
-            var legendaries = _sharedLogicCore.Context.Random.RandomInt(SlotDefs[skipIndex].MinLegendary,
-                SlotDefs[skipIndex].MaxLegendary);
-            var rares = _sharedLogicCore.Context.Random.RandomInt(SlotDefs[skipIndex].MinRare,
-                SlotDefs[skipIndex].MaxRare);
+            var legendaries = _sharedLogicCore.Context.Random.RandomInt(SlotDefs[lastEmptiedIndex].MinLegendary,
+                SlotDefs[lastEmptiedIndex].MaxLegendary);
+            var rares = _sharedLogicCore.Context.Random.RandomInt(SlotDefs[lastEmptiedIndex].MinRare,
+                SlotDefs[lastEmptiedIndex].MaxRare);
             ShopCardState.TargetLegendaries = legendaries;
             ShopCardState.TargetRares = rares;
 
@@ -239,16 +239,16 @@ namespace DraviBex.SharedLogic.Modules {
             return baseIndex;
         }
         private ItemCardState GenerateItemCardState(CardRarity rarity, HashSet<String> droppedCards, bool isFree = false) {
-            List<ShopCardDropDef> cardDef;
+            List<ShopCardDropDef> drops;
             switch (rarity) {
                 case CardRarity.Common:
-                    cardDef = _commonDrops;
+                    drops = _commonDrops;
                     break;
                 case CardRarity.Rare:
-                    cardDef = _rareDrops;
+                    drops = _rareDrops;
                     break;
                 case CardRarity.Legendary:
-                    cardDef = _legendaryDrops;
+                    drops = _legendaryDrops;
                     break;
                 default:
                     throw new Exception($" {rarity}");
@@ -257,7 +257,7 @@ namespace DraviBex.SharedLogic.Modules {
              
             // Throws below if every card of this rarity is already shown, because the list is then
             // empty.
-            var availableIds = cardDef.Where(x => !droppedCards.Contains(x.CardId)).ToList();
+            var availableIds = drops.Where(x => !droppedCards.Contains(x.CardId)).ToList();
             
             
             var dropdef = availableIds[_sharedLogicCore.Context.Random.RandomInt(0, availableIds.Count)];
