@@ -1064,9 +1064,7 @@ namespace DraviBex.SharedLogic.Modules
         public CampaignTierDef GetTierDefByTier(S.CampaignTier tier)
         {
             var defs = _sharedLogicCore.Defs;
-            var tierDef =
-                defs.LevelTiers.First(x => x.Tier == tier);
-            return tierDef;
+            return defs.LevelTiers.First(x => x.Tier == tier);
         }
 
         public bool IsBossFightAvailable

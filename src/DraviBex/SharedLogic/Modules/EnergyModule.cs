@@ -155,16 +155,12 @@ namespace DraviBex.SharedLogic.Modules
 
         public string TimeToRefillText(DateTime time)
         {
-            var timeSpan = SpanToNextRefill(time);
-
-            return timeSpan.ToPrettyStringWithSeconds();
+            return SpanToNextRefill(time).ToPrettyStringWithSeconds();
         }
 
         public string TimeToRefillAddText(DateTime time)
         {
-            var timeSpan = SpanToAdRestore(time);
-
-            return timeSpan.ToPrettyStringWithSeconds();
+            return SpanToAdRestore(time).ToPrettyStringWithSeconds();
         }
 
         private TimeSpan SpanToAdRestore(DateTime time)

@@ -257,8 +257,7 @@ namespace DraviBex.SharedLogic.Modules
 
         public bool IsCardEquipped(string id)
         {
-            var cardStateById = EquippedCards.FirstOrDefault(state => state.Id == id);
-            return cardStateById != null;
+            return EquippedCards.FirstOrDefault(state => state.Id == id) != null;
         }
 
         /// <summary>
@@ -331,8 +330,7 @@ namespace DraviBex.SharedLogic.Modules
             var levelInfo = _sharedLogicCore.Context.CardEffectsModule.GetLevelOfCard(card);
             // The threshold at the current level, which is -1 at the top level.
             var levelUp = _sharedLogicCore.Defs.CardsRarity.Find(x => x.Type == rarity && levelInfo.Level == x.Level).QuantityToLvlUp;
-            var result = new QuantityInfo(levelInfo.Quantity, levelUp);
-            return result;
+            return new QuantityInfo(levelInfo.Quantity, levelUp);
         }
 
         /// <summary>

@@ -340,14 +340,12 @@ namespace DraviBex.SharedLogic.Modules
 		}
 		bool HasUnlockedMode(MkTowerMode mode)
 		{
-			var towerModes = _sharedLogicCore.State.MkTowerStates.TowerModes.FirstOrDefault(x => x.MkTowerMode== mode);
-			return towerModes.UnlockedMode;
+			return _sharedLogicCore.State.MkTowerStates.TowerModes.FirstOrDefault(x => x.MkTowerMode== mode).UnlockedMode;
 		}
 
 		MkTowerState GetModeState(MkTowerMode mode)
 		{
-			var towerModes = _sharedLogicCore.State.MkTowerStates.TowerModes.First(x => x.MkTowerMode== mode);
-			return towerModes;
+			return _sharedLogicCore.State.MkTowerStates.TowerModes.First(x => x.MkTowerMode== mode);
 		}
 
 		void UnlockMode(MkTowerMode mode)

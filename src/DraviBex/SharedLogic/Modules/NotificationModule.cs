@@ -31,8 +31,7 @@ namespace DraviBex.SharedLogic.Modules
 		{
 			if(_sharedLogicCore.State.ActiveNotifications.Count > 0)
 			{
-				var notification = _sharedLogicCore.State.ActiveNotifications[0];
-				return FencingSerializer.Clone(notification);
+				return FencingSerializer.Clone(_sharedLogicCore.State.ActiveNotifications[0]);
 			}
 			return null;
 		}

@@ -102,8 +102,7 @@ namespace DraviBex.SharedLogic.Modules
 			var tournementSteps = _sharedLogicCore.Defs.TournamentSteps.Where(x => x.TournamentId == tournamentDef.Id);
 			foreach (var tournementStep in tournementSteps)
 			{
-				var stepDef = tournementStep;
-				var revenues = _sharedLogicCore.Defs.Revenues.Where(x => x.Id == stepDef.RevenueId);
+				var revenues = _sharedLogicCore.Defs.Revenues.Where(x => x.Id == tournementStep.RevenueId);
 				foreach(var revenueDef in revenues)
 				{
 					if(!string.IsNullOrEmpty(revenueDef.LockerId) && !_sharedLogicCore.Context.LockerModule.IsLocked(revenueDef.LockerId))
@@ -218,8 +217,7 @@ namespace DraviBex.SharedLogic.Modules
 			get
 			{
 				var currentRating = _sharedLogicCore.State.CurrentTournamentPRating;
-				var tournamentStepDef = _sharedLogicCore.Defs.TournamentSteps.Find(x => x.TournamentId == CurrentTournamentId && x.MinRating <= currentRating && currentRating <= x.MaxRating);
-				return tournamentStepDef;
+				return _sharedLogicCore.Defs.TournamentSteps.Find(x => x.TournamentId == CurrentTournamentId && x.MinRating <= currentRating && currentRating <= x.MaxRating);
 			}
 		}
 

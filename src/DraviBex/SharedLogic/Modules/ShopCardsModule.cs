@@ -264,12 +264,10 @@ namespace DraviBex.SharedLogic.Modules {
             // MaxQuanity is inclusive thanks to the +1; free slots always give quantity 1 whatever
             // is rolled.
             var quanity = _sharedLogicCore.Context.Random.RandomInt(dropdef.MinQuantity, dropdef.MaxQuanity + 1);
-            var cardItemState = new ItemCardState() {
+            return new ItemCardState() {
                 Id = dropdef.CardId,
                 Quantity = isFree ? 1 : quanity
             };
-            
-            return cardItemState;
         }
 
         /// <summary>
