@@ -48,7 +48,7 @@ namespace DraviBex.SharedLogic.Modules
 		public AIBehaviorDef GetPveAiBehaviorBySkill(AISettingsDef aiSettingsDef) {
 			var tier = _sharedLogicCore.Context.CampaignModule.GetCurrentTierDef().Tier;
 			// The tutorial tier always uses skill 0.
-			int skillLevel = (int)tier == (int)CampaignTier.Tutorial ? 0 : CurrentPveSkillLevel;
+			int skillLevel = tier == CampaignTier.Tutorial ? 0 : CurrentPveSkillLevel;
 			return GetPveAiBehavior(aiSettingsDef, skillLevel);
 		}
 
