@@ -34,7 +34,7 @@ namespace DraviBex.SharedLogic.Modules {
             {
                 var viewtime = new DateTime(LastUpdateTimestamp);
                 viewtime = new DateTime(viewtime.Year, viewtime.Month, viewtime.Day, 0, 0, 0);
-                return viewtime.AddDays(1);
+                return viewtime.AddDays(Day);
 
               
             }
