@@ -36,9 +36,9 @@ namespace DraviBex.SharedLogic.Modules
             }
             
             // Ids are mapped through the defs, so an equipped id with no def throws here.
-            var equippedSameGroupCards = _sharedLogicCore.State.EquippedCards.Select(x => _sharedLogicCore.Defs.ItemCardsById[x.Id]);
+            var equippedCardDefs = _sharedLogicCore.State.EquippedCards.Select(x => _sharedLogicCore.Defs.ItemCardsById[x.Id]);
   
-            if (!itemsInGroup.All(itemId => equippedSameGroupCards.Any(cardDef => cardDef.Id == itemId)))
+            if (!itemsInGroup.All(itemId => equippedCardDefs.Any(cardDef => cardDef.Id == itemId)))
             {
                 return null;
             }
