@@ -9,7 +9,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		public Action<string> OnGotProperty = (s) => { };
 		public Action<string, bool> OnBuyProperty = (propId, spentInapp) => { };
-		public Action<string> OnBuyStyle = (styleId) => { };
+		public Action<string> OnBuyStyle = (propertyId) => { };
 
 		public PropertyModule(SharedLogicCore sharedLogicCore)
 		{
